@@ -1,0 +1,11 @@
+namespace OverseerLib
+{
+	using System.ComponentModel;
+
+	[System.Serializable]
+	public enum ActionType
+	{
+		[Description("Execute Program")]
+		ExecuteProgram,
+	}
+}

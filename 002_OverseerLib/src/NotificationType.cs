@@ -1,0 +1,8 @@
+namespace OverseerLib
+{
+	public enum NotificationType
+	{
+		Email,
+		SMS,
+	}
+}

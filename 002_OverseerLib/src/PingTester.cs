@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Net.NetworkInformation;
+
+namespace OverseerLib
+{
+    public class PingTester : ResourceTester
+    {
+        private ResourcePing _ResourcePing { get { return (ResourcePing)_Resource; } }
+
+        public PingTester(ResourcePing pResource) : base(pResource) { }
+
+        #region Protected Methods
+
+        protected override ResourceCheckResult CoreTest()
+        {
+            OverseerLog.Write("Pinging {0}", _ResourcePing.Host);
+            ResourceCheckResult ret = new ResourceCheckResult();
+            try
+            {
+                using (Ping ping = new Ping())
+                {
+                    List<PingReply> replies = new List<PingReply>();
+                    int iSuccess = 0;
+                    int iFail = 0;
+                    int iHighLatencyCount = 0;
+                    int iHighest = 0;
+                    string strLastError = "";
+                    for (int i = 0; i < _ResourcePing.Count; i++)
+                    {
+                        try
+                        {
+                            PingReply reply = ping.Send(_ResourcePing.Host);
+                            if (IPStatus.Success == reply.Status)
+                            {
+                                OverseerLog.Write("{0} Ping Success - {1}ms", _ResourcePing.Host, reply.RoundtripTime);
+                                iSuccess++;
+                                if (reply.RoundtripTime > _ResourcePing.Latency)
+                                {
+                                    iHighLatencyCount++;
+                                }
+                                if (reply.RoundtripTime > iHighest)
+                                {
+                                    iHighest = Convert.ToInt32(reply.RoundtripTime);
+                                }
+                            }
+                            else
+                            {
+                                OverseerLog.Write("{0} - Unavailable - {1}", _ResourcePing.Host, reply.Status.ToString());
+                                iFail++;
+                                iHighLatencyCount++;
+                                strLastError = reply.Status.ToString();
+                            }
+                            replies.Add(reply);
+                        }
+                        catch (System.Threading.ThreadAbortException ae)
+                        {
+                            throw ae;
+                        }
+                        catch (Exception ex)
+                        {
+                            iFail++;
+                            iHighLatencyCount++;
+                            strLastError = null != ex.InnerException ? ex.InnerException.Message : ex.Message;
+                        }
+                    }
+                    ret.dData = iHighest;
+                    switch (_ResourcePing.FailIf)
+                    {
+                        case ResourcePing.FailType.Unreachable:
+                            int iLoss = iSuccess > 0? Convert.ToInt32((Convert.ToDouble(iFail) / Convert.ToDouble(iSuccess)) * 100) : 100;
+                            OverseerLog.Write("Failtype.Unreachable loss% = {0}; limit={1}",iLoss,this._ResourcePing.TolerancePercent);
+                            if (iLoss > this._ResourcePing.TolerancePercent) 
+                            {
+                                ret.State = ResourceState.Failure;
+                                ret.strError = strLastError;
+                            }
+                            else 
+                            {
+                                ret.State = ResourceState.Success;
+                                ret.strInteractiveText = string.Format("Ping responded in {0}ms", iHighest);
+                            }
+                            break;
+                        case ResourcePing.FailType.HighLatency:
+                            int iLossB = iSuccess > 0 ? Convert.ToInt32((Convert.ToDouble(iHighLatencyCount) / Convert.ToDouble(iSuccess)) * 100) : 100;
+                            OverseerLog.Write("Failtype.HighLatency loss% = {0}; limit={1}", iLossB, _ResourcePing.TolerancePercent);
+                            if (iLossB > this._ResourcePing.TolerancePercent)
+                            {
+                                ret.State = ResourceState.Failure;
+                                ret.strError = string.Format("Latency has exceeded {0}ms. Currently at {1}ms", _ResourcePing.Latency, iHighest);
+                            }
+                            else
+                            {
+                                ret.State = ResourceState.Success;
+                                ret.strInteractiveText = string.Format("Ping responded in {0}ms", iHighest);
+                            }
+                            break;
+                        case ResourcePing.FailType.Reachable:
+                            OverseerLog.Write("Failtype.Reachable");
+                            if (0 == iSuccess)
+                            {
+                                ret.State = ResourceState.Success;
+                                ret.strError = string.Format("No response via ping.");
+                            }
+                            else
+                            {
+                                ret.State = ResourceState.Failure;
+                                ret.strError = string.Format("Ping responded in {0}ms.",iHighest);
+                            }
+                            break;
+
+                    }
+                }
+            }
+            catch (PingException pe)
+            {
+                OverseerLog.Write("PingException: {0}", pe.ToString());
+                ret.State = ResourceState.Failure;
+                ret.strError = null != pe.InnerException ? pe.InnerException.Message : pe.Message;
+            }
+            catch (System.Threading.ThreadAbortException ae)
+            {
+                throw ae;
+            }
+            catch (Exception ex)
+            {
+                OverseerLog.Write("Exception: {0}", ex.ToString());
+                ret.State = ResourceState.Failure;
+                ret.strError = ex.Message;
+            }
+            return ret;
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,15 @@
+namespace OverseerLib
+{
+	using System.ComponentModel;
+
+	[System.Serializable]
+	public enum ProxySettings
+	{
+		[Description("No Proxy")]
+		NoProxy,
+		[Description("Auto-detect")]
+		AutoDetect,
+		[Description("Specify")]
+		Specify
+	}
+}

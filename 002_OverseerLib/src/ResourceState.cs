@@ -1,0 +1,10 @@
+namespace OverseerLib
+{
+	[System.Serializable]
+	public enum ResourceState
+	{
+		Unknown,
+		Success,
+		Failure
+	}
+}

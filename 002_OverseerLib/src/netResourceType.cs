@@ -1,0 +1,11 @@
+namespace OverseerLib
+{
+	public enum netResourceType
+	{
+		RESOURCETYPE_ANY        = 0x00000000,
+		RESOURCETYPE_DISK       = 0x00000001,
+		RESOURCETYPE_PRINT      = 0x00000002,
+		RESOURCETYPE_RESERVED   = 0x00000008,
+		RESOURCETYPE_UNKNOWN    = -1
+	}
+}

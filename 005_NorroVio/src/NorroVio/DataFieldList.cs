@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace NorroVio
+{
+    public class DataFieldList : Dictionary<string, object>
+    {
+    }
+}
