@@ -152,7 +152,7 @@ namespace NorroVio
         {
             get
             {
-                return ScalarReturn == null ? 0 : Convert.ToInt32(ScalarReturn);
+                return (ScalarReturn == null || DBNull.Value == ScalarReturn) ? 0 : Convert.ToInt32(ScalarReturn);
             }
         }
         public string ValueString
@@ -166,7 +166,7 @@ namespace NorroVio
         {
             get
             {
-                return ScalarReturn == null ? false : (0 < Convert.ToInt32(ScalarReturn));
+                return (ScalarReturn == null || DBNull.Value == ScalarReturn) ? false : (0 < Convert.ToInt32(ScalarReturn));
             }
         }
         public DateTime ValueDateTime

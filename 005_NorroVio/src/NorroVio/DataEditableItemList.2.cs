@@ -57,7 +57,7 @@ namespace NorroVio
                 pTable.Rows.Remove(row);
             }
 
-            // Insertion position for new rows, set from the row last updated or inserted; it
+            // Insertion position for new rows: just after the row last updated or inserted; it
             // starts at 0 until one is.
             var lLastIndex = 0;
             foreach (var item in this) /// Atualiza todos os objetos da lista
@@ -69,7 +69,7 @@ namespace NorroVio
                     {
                         if (((DataEditableItem)row["object"]).KeyValue == item.KeyValue)
                         {
-                            lLastIndex = pTable.Rows.IndexOf(row);
+                            lLastIndex = pTable.Rows.IndexOf(row) + 1;
                             foreach (DataColumn column in pTable.Columns)
                             {
                                 if ("object" == column.ColumnName)
@@ -109,7 +109,7 @@ namespace NorroVio
                     lDataRow.ItemArray = lListObjects.ToArray();
                     // InsertAt shifts the row at lLastIndex and those below it down by one.
                     pTable.Rows.InsertAt(lDataRow, lLastIndex);
-                    lLastIndex = pTable.Rows.IndexOf(lDataRow);
+                    lLastIndex = pTable.Rows.IndexOf(lDataRow) + 1;
                 }
             }
         }

@@ -73,7 +73,7 @@ namespace NorroVio
                 if (Existing.ContainsKey(dei.KeyValue))
                 {
                     DataRow dr = Existing[dei.KeyValue];
-                    iPosition = pTable.Rows.IndexOf(dr);
+                    iPosition = pTable.Rows.IndexOf(dr) + 1;
                     foreach (DataColumn dt in pTable.Columns)
                     {
                         if ("object" == dt.ColumnName)
@@ -103,7 +103,7 @@ namespace NorroVio
                     DataRow dr = pTable.NewRow();
                     dr.ItemArray = FieldValues.ToArray();
                     pTable.Rows.InsertAt(dr, iPosition);
-                    iPosition = pTable.Rows.IndexOf(dr);
+                    iPosition = pTable.Rows.IndexOf(dr) + 1;
                 }
             }
         }

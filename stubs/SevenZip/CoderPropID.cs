@@ -1,0 +1,8 @@
+// Stand-in for the CoderPropID enum of the LZMA SDK (not its code), which the excerpt in
+// 005_NorroVio/src/SevenZip/ICoder.cs names but does not hold. No code names any of its values.
+namespace SevenZip
+{
+	public enum CoderPropID
+	{
+	}
+}
