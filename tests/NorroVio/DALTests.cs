@@ -154,7 +154,7 @@ namespace Overseer.Tests.NorroVioTests
 		[Fact]
 		public void AbsentValueGivesDefault_SetValueIsRead()
 		{
-			RAL ral = new RAL("OverseerTests", Guid.NewGuid().ToString("N"), true);
+			RAL ral = new RAL("OverseerTests", Guid.NewGuid().ToString("N"), false);
 			Assert.Equal(12344, ral.GetIntValue("Service TCP Port", 12344));
 			Assert.Equal("x", ral.GetStringValue("Path", "x"));
 			Assert.False(ral.GetBoolValue("FirstRunDone", false));
