@@ -1,23 +1,23 @@
 // Stand-in for SeriousBit.Licensing.TimeBomb (not the vendor's code): a trial timer. The day a trial
-// starts is kept per trial GUID in a file on this machine, shared by every program and user of it;
-// the trial ends that many days later. Reset re-reads the stored start and never moves it, so it
-// cannot extend a trial.
+// starts is kept per trial GUID in the machine's registry (HKLM\Software\SeriousBit\TimeBomb),
+// shared by every program and user of this machine; the trial ends that many days later. Reset
+// re-reads the stored start and never moves it, so it cannot extend a trial.
 using System;
 using System.Globalization;
-using System.IO;
+using Microsoft.Win32;
 
 namespace SeriousBit.Licensing
 {
 	public class TimeBomb : IDisposable
 	{
 		private readonly int _iDays;
-		private readonly string _strFile;
+		private readonly string _strID;
 		private DateTime _dtStart;
 
 		public TimeBomb(int pDays, Guid pID)
 		{
 			_iDays = pDays;
-			_strFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "SeriousBit", pID.ToString("N") + ".trial");
+			_strID = pID.ToString("N");
 			Update();
 		}
 
@@ -30,15 +30,18 @@ namespace SeriousBit.Licensing
 		/// </summary>
 		public void Update()
 		{
-			if (File.Exists(_strFile))
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\SeriousBit\TimeBomb"))
 			{
-				_dtStart = DateTime.ParseExact(File.ReadAllText(_strFile).Trim(), "o", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind).ToLocalTime();
-			}
-			else
-			{
-				_dtStart = DateTime.Now.Date;
-				Directory.CreateDirectory(Path.GetDirectoryName(_strFile));
-				File.WriteAllText(_strFile, _dtStart.ToUniversalTime().ToString("o", CultureInfo.InvariantCulture));
+				string strStart = key.GetValue(_strID) as string;
+				if (null != strStart)
+				{
+					_dtStart = DateTime.ParseExact(strStart, "o", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind).ToLocalTime();
+				}
+				else
+				{
+					_dtStart = DateTime.Now.Date;
+					key.SetValue(_strID, _dtStart.ToUniversalTime().ToString("o", CultureInfo.InvariantCulture));
+				}
 			}
 		}
 
