@@ -97,7 +97,7 @@ namespace OverseerSvc
                 OverseerLog.Write("TestResource() - EXCEPTION:{0}", l_e.ToString());
 
                 ResourceCheckResult resourceCheckResult = new ResourceCheckResult();
-                resourceCheckResult.State = ResourceState.Error;
+                resourceCheckResult.State = ResourceState.Failure;
                 resourceCheckResult.strError = string.Format("Exception:{0}", l_e.Message);
                 
                 return resourceCheckResult;

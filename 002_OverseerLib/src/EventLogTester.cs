@@ -12,8 +12,8 @@ namespace OverseerLib
     {
         private ResourceEventLog _ResourceEventLog { get { return (ResourceEventLog)_Resource; } }
 
-        public enum EventLogMethod { OldWay, NewWay }
-        private EventLogMethod _CurrentMethod = EventLogMethod.NewWay;
+        public enum EventLogMethod { Old, New }
+        private EventLogMethod _CurrentMethod = EventLogMethod.New;
         private Incident _CurrentIncident = null;
         private EventLogEntry _CurrentEventLogEntry = null;
         private EventLogRecord _CurrentEventLogRecord = null;
@@ -66,27 +66,27 @@ namespace OverseerLib
                     wni.DoWnet2Login = !wni.IsLocal; // Satisfies Application crash-dump permissions issue
                     wni.Lock();
 
-                    _CurrentMethod = EventLogMethod.NewWay;
+                    _CurrentMethod = EventLogMethod.New;
                     // If local or remote machine is not Vista/W2K8 or higher, use old way
                     if (OverseerApp.GetInstance(null).LocalWindowsVersion < 6.0)
                     {
                         OverseerLog.Write("Local machine is pre-Vista/W2K8+({0}); using old event log code", OverseerApp.GetInstance(null).LocalWindowsVersion);
-                        _CurrentMethod = EventLogMethod.OldWay;
+                        _CurrentMethod = EventLogMethod.Old;
                     }
                     else if (wni.RemoteMachineWindowsVersion < 6.0)
                     {
                         OverseerLog.Write("Remote machine({0}) is pre-Vista/W2K8+({1}); using old event log code", wni.MachineName, wni.RemoteMachineWindowsVersion);
-                        _CurrentMethod = EventLogMethod.OldWay;
+                        _CurrentMethod = EventLogMethod.Old;
                     }
                     else
                     {
                         OverseerLog.Write("Remote machine({0}) is Vista/W2K8+({1}); using new event log code", wni.MachineName, wni.RemoteMachineWindowsVersion);
-                        _CurrentMethod = EventLogMethod.NewWay;
+                        _CurrentMethod = EventLogMethod.New;
                     }
 
                     switch (_CurrentMethod)
                     {
-                        case EventLogMethod.NewWay:
+                        case EventLogMethod.New:
                             using (EventLogSession els = new EventLogSession((_ResourceEventLog.MachineName.Trim().Length > 0 ? _ResourceEventLog.MachineName : "."), wni.DomainName, wni.UserWithoutDomain, wni.SecurePassword, SessionAuthentication.Negotiate))
                             {
                                 EventLogQuery elq = new EventLogQuery(_ResourceEventLog.LogName, PathType.LogName);
@@ -124,12 +124,15 @@ namespace OverseerLib
                                         firstResult.State = ResourceState.Success;
                                         UpdateLastCheckInResourcesTable(firstResult);
                                         _Resource.SetLastCheckAndState(firstResult);
+                                        Result = firstResult;
                                     }
                                     else
                                     {
                                         DateTime CheckTime = DateTime.Now;
                                         using (EventLogRecordList EventList = GetEventsBetween(elq, _Resource.LastCheck, CheckTime))
                                         {
+                                            Result.Check = CheckTime;
+                                            Result.State = ResourceState.Success;
                                             UpdateLastCheckInResourcesTable(new ResourceCheckResult() { Check = CheckTime, State = ResourceState.Success });
                                             ExecuteActions(ActionTriggerType.EveryCheck, new ResourceCheckResult() { strError = "", State = ResourceState.Success, Check = CheckTime });
 
@@ -179,7 +182,7 @@ namespace OverseerLib
                             }
                             break;
 
-                        case EventLogMethod.OldWay:
+                        case EventLogMethod.Old:
                             using (EventLog el = new EventLog(_ResourceEventLog.LogName, (_ResourceEventLog.MachineName.Trim().Length > 0 ? _ResourceEventLog.MachineName : ".")))
                             {
                                 if (bInteractive)
@@ -216,12 +219,15 @@ namespace OverseerLib
                                         firstResult.State = ResourceState.Success;
                                         UpdateLastCheckInResourcesTable(firstResult);
                                         _Resource.SetLastCheckAndState(firstResult);
+                                        Result = firstResult;
                                     }
                                     else
                                     {
                                         DateTime CheckTime = DateTime.Now;
                                         using (EventLogEntryList EventList = GetEventsBetween(el, _Resource.LastCheck, CheckTime))
                                         {
+                                            Result.Check = CheckTime;
+                                            Result.State = ResourceState.Success;
                                             UpdateLastCheckInResourcesTable(new ResourceCheckResult() { Check = CheckTime, State = ResourceState.Success });
                                             ExecuteActions(ActionTriggerType.EveryCheck, new ResourceCheckResult() { strError = "", State = ResourceState.Success, Check = CheckTime });
 
@@ -296,7 +302,7 @@ namespace OverseerLib
                 {
                     using (DALCommand cmd = db.CreateCommand())
                     {
-                        cmd.CommandText = "SELECT DISTINCT CAST(mData AS VARCHAR) AS mData FROM CheckLog WHERE iResourceID=@iResourceID AND tChecked > @tDuplicateTimeFrameStart AND nData=0";
+                        cmd.CommandText = "SELECT DISTINCT CAST(mData AS VARCHAR(1000)) AS mData FROM CheckLog WHERE iResourceID=@iResourceID AND tChecked > @tDuplicateTimeFrameStart AND nData=0";
                         cmd.AddParamWithValue("@iResourceID", _ResourceEventLog.ID);
                         cmd.AddParamWithValue("@tDuplicateTimeFrameStart", DateTime.Now.Subtract(new TimeSpan(0, _ResourceEventLog.DuplicateMinutes, 0)));
                         using (DALDataReader dr = cmd.ExecuteReader())
@@ -342,10 +348,10 @@ namespace OverseerLib
         {
             switch (_CurrentMethod)
             {
-                case EventLogMethod.OldWay:
+                case EventLogMethod.Old:
                     return new ParameterTextEventLogParameters(_Resource, this, pResult, pIncident, _CurrentEventLogEntry);
 
-                case EventLogMethod.NewWay:
+                case EventLogMethod.New:
                     return new ParameterTextEventLogParameters(_Resource, this, pResult, pIncident, _CurrentEventLogRecord);
 
                 default:
@@ -415,6 +421,7 @@ namespace OverseerLib
                     }
                 }
             }
+            Result.Reverse(); // Events must be in chronological order
             return Result;
         }
 

@@ -9,7 +9,7 @@ namespace OverseerLib
 	#region NotificationList
 
 	/// <summary>
-	/// Notifications are read from the settings database, not the data database.
+	/// Notifications are read from the application's one database.
 	/// </summary>
 	public class NotificationList : OverseerDataEditableItemList
 	{
@@ -31,7 +31,7 @@ namespace OverseerLib
 		{
 			NotificationList DataList = new NotificationList();
 
-			using (DALConnection db = OverseerApp.GetInstance().db.ConfigDB.ConnectDB())
+			using (DALConnection db = OverseerApp.GetInstance().db.ConnectDB())
 			using (DALCommand cmd = db.CreateCommand())
 			{
 				cmd.CommandText = "SELECT * FROM Notifications ORDER BY cName";

@@ -67,8 +67,8 @@ namespace OverseerLib
                     ret.dData = iHighest;
                     switch (_ResourcePing.FailIf)
                     {
-                        case ResourcePing.FailType.Unreachable:
-                            int iLoss = iSuccess > 0? Convert.ToInt32((Convert.ToDouble(iFail) / Convert.ToDouble(iSuccess)) * 100) : 100;
+                        case ResourcePing.FailType.UNREACHABLE:
+                            int iLoss = iSuccess > 0? Convert.ToInt32((Convert.ToDouble(iFail) / Convert.ToDouble(iSuccess + iFail)) * 100) : 100;
                             OverseerLog.Write("Failtype.Unreachable loss% = {0}; limit={1}",iLoss,this._ResourcePing.TolerancePercent);
                             if (iLoss > this._ResourcePing.TolerancePercent) 
                             {
@@ -81,8 +81,8 @@ namespace OverseerLib
                                 ret.strInteractiveText = string.Format("Ping responded in {0}ms", iHighest);
                             }
                             break;
-                        case ResourcePing.FailType.HighLatency:
-                            int iLossB = iSuccess > 0 ? Convert.ToInt32((Convert.ToDouble(iHighLatencyCount) / Convert.ToDouble(iSuccess)) * 100) : 100;
+                        case ResourcePing.FailType.LATENCY_HIGHER:
+                            int iLossB = iSuccess > 0 ? Convert.ToInt32((Convert.ToDouble(iHighLatencyCount) / Convert.ToDouble(iSuccess + iFail)) * 100) : 100;
                             OverseerLog.Write("Failtype.HighLatency loss% = {0}; limit={1}", iLossB, _ResourcePing.TolerancePercent);
                             if (iLossB > this._ResourcePing.TolerancePercent)
                             {
@@ -95,7 +95,7 @@ namespace OverseerLib
                                 ret.strInteractiveText = string.Format("Ping responded in {0}ms", iHighest);
                             }
                             break;
-                        case ResourcePing.FailType.Reachable:
+                        case ResourcePing.FailType.REACHABLE:
                             OverseerLog.Write("Failtype.Reachable");
                             if (0 == iSuccess)
                             {

@@ -15,8 +15,6 @@ using System.Linq;
 using Microsoft.Win32;
 using System.Text;
 using NorroVio;
-using NorroVio.Reporting.Writing;
-using NorroVio.TaskScheduling;
 
 namespace OverseerLib
 {
@@ -613,7 +611,7 @@ namespace OverseerLib
 
                 }
             }
-            this.ResourceActions.Save();
+            this.ResourceActions.Save(this.ID);
         }
 
         /// <summary>

@@ -22,6 +22,8 @@ namespace OverseerLib
             SSLCertificateExpires
         }
 
+        public ResourceHTTP() : this(null) { }
+
         public ResourceHTTP(DALDataReader dr)
             : base(dr)
         {

@@ -83,7 +83,7 @@ namespace OverseerLib
 
 					_Incidents = new List<IncidentEntry>();
 
-					using (DALConnection db = OverseerApp.GetInstance().db.DataDB.ConnectDB())
+					using (DALConnection db = OverseerApp.GetInstance().db.ConnectDB())
 					using (DALCommand cmd = db.CreateCommand())
 					{
 						// Matches incidents that start or end inside the range, and also those
@@ -113,7 +113,7 @@ namespace OverseerLib
 				{
 					_CheckLogs = new List<CheckLogEntry>();
 
-					using (DALConnection db = OverseerApp.GetInstance().db.DataDB.ConnectDB())
+					using (DALConnection db = OverseerApp.GetInstance().db.ConnectDB())
 					using (DALCommand cmd = db.CreateCommand())
 					{
 						cmd.CommandText = "SELECT tChecked,iResult,nData,mError FROM CheckLog WHERE iResourceID=@iResourceID AND tChecked BETWEEN @tStart and @tEnd ORDER BY tChecked";
@@ -150,7 +150,7 @@ namespace OverseerLib
 
 					_NotificationLogs = new List<NotificationLogEntry>();
 
-					using (DALConnection db = OverseerApp.GetInstance().db.DataDB.ConnectDB())
+					using (DALConnection db = OverseerApp.GetInstance().db.ConnectDB())
 					using (DALCommand cmd = db.CreateCommand())
 					{
 						cmd.CommandText = "SELECT iNotificationID,tSent,bSuccess,mError FROM NotificationLog WHERE iResourceID=@iResourceID AND tSent BETWEEN @tStart and @tEnd ORDER BY tSent";

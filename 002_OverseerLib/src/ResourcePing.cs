@@ -7,6 +7,8 @@ namespace OverseerLib
     {
         #region Public Methods
 
+        public ResourcePing() : this(null) { }
+
         public ResourcePing(NorroVio.DALDataReader dr) : base(dr)
         {
             Type = ResourceType.Ping;
@@ -79,9 +81,9 @@ namespace OverseerLib
 
         public enum FailType
         {
-            Unreachable = 0,
-            HighLatency = 1,
-            Reachable = 2
+            UNREACHABLE = 0,
+            LATENCY_HIGHER = 1,
+            REACHABLE = 2
         }
 
         public virtual FailType FailIf

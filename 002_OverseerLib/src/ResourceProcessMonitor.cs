@@ -6,6 +6,8 @@ namespace OverseerLib
     [Serializable()]
     public class ResourceProcessMonitor : Resource
     {
+        public ResourceProcessMonitor() : this(null) { }
+
         public ResourceProcessMonitor(NorroVio.DALDataReader dr) : base(dr)
         {
             Type = ResourceType.ProcessMonitor;

@@ -17,7 +17,7 @@ namespace OverseerLib
 		[Description("Disk Space")]
 		DiskSpace,
 		[Description("Sensatronics")]
-		Sensatronics,
+		EM1,
 		[Description("Process Monitor")]
 		ProcessMonitor,
 		[Description("Database Query")]

@@ -7,7 +7,7 @@ namespace OverseerLib
 	#region SchedulesList
 
 	/// <summary>
-	/// Schedules are read from the settings database, sorted by name.
+	/// Schedules are read from the application's one database, sorted by name.
 	/// </summary>
 	public class Schedules : OverseerDataEditableItemList
 	{
@@ -61,7 +61,7 @@ namespace OverseerLib
 		{
 			Schedules DataList = new Schedules();
 
-			using (DALConnection db = OverseerApp.GetInstance().db.ConfigDB.ConnectDB())
+			using (DALConnection db = OverseerApp.GetInstance().db.ConnectDB())
 			using (DALCommand cmd = db.CreateCommand())
 			{
 				cmd.CommandText = "SELECT * FROM Schedules ORDER BY cName";

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using OverseerLib;
 using NorroVio;
 using Overseer.ResourceSettings;
-using OverseerLib.Dynamic;
 using PelviTra;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.DXErrorProvider;

@@ -204,7 +204,7 @@ namespace Overseer
 			SampleResources.Add(new SampleResource(new OverseerLib.ResourceProcessMonitor()
 			{
 				Name = "Notepad.exe",
-				FailIf = OverseerLib.ResourceProcessMonitor.FailType.NotRunning,
+				FailIf = OverseerLib.ResourceProcessMonitor.FailType.IsNotRunning,
 				ProcessName = "notepad",
 			}, true));
 

@@ -257,7 +257,7 @@ namespace Overseer
                 if(null == _AlphabeticalList)
                 {
                     _AlphabeticalList = new List<ResourceType>((ResourceType[])System.Enum.GetValues(typeof(ResourceType)));
-                    _AlphabeticalList.Remove(ResourceType.None);
+                    _AlphabeticalList.Remove(ResourceType.Unknown);
                     _AlphabeticalList.Sort((ResourceType pType1, ResourceType pType2) => { return pType1.GetDescription().CompareTo(pType2.GetDescription()); });
                 }
 

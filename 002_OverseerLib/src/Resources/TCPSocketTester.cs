@@ -39,7 +39,7 @@ namespace OverseerLib.Resources
 
                         switch (_ResourceTCPSocket.FailIf)
                         {
-                            case ResourceTCPSocket.FailType.UnableToConnect:
+                            case ResourceTCPSocket.FailType.HostDoesNotConnect:
 
                                 lrcr.State = ResourceState.Success;
                                 lrcr.dData = DateTime.Now.Subtract(ldtStart).TotalMilliseconds;
@@ -47,7 +47,7 @@ namespace OverseerLib.Resources
 
                                 break;
 
-                            case ResourceTCPSocket.FailType.ResponseTextNotFound:
+                            case ResourceTCPSocket.FailType.ResponseContainsText:
 
                                 lsSocket.ReceiveTimeout = _ResourceTCPSocket.ResponseTimeout;
 

@@ -138,18 +138,18 @@ namespace Overseer.ResourceSettings
         public override void RefreshButtons(object sender = null, EventArgs e = null)
         {
             // Assumes a DropdownItem is selected; with none selected, reading Value throws
-            // NullReferenceException. For example, TooLong shows pgTime with the timeout spinner,
-            // while Correct and Incorrect share the text page.
+            // NullReferenceException. For example, HighResponseTime shows pgTime with the timeout spinner,
+            // while the two response-text types share the text page.
             switch ((ResourceHTTP.FailType)((DropdownItem)ddlFailIf.SelectedItem).Value)
             {
-                case ResourceHTTP.FailType.TooLong:
+                case ResourceHTTP.FailType.HighResponseTime:
                     pfFailIfSettings.ShowPage(pgTime);
                     break;
-                case ResourceHTTP.FailType.Correct:
-                case ResourceHTTP.FailType.Incorrect:
+                case ResourceHTTP.FailType.ResponseDoesNotContain:
+                case ResourceHTTP.FailType.ResponseContains:
                     pfFailIfSettings.ShowPage(pgText);
                     break;
-                case ResourceHTTP.FailType.ExpiresIn:
+                case ResourceHTTP.FailType.SSLCertificateExpires:
                     pfFailIfSettings.ShowPage(pgDays);
                     break;
                 // Any fail type not listed above gets the empty page.

@@ -50,15 +50,15 @@ namespace Overseer.ResourceSettings
         {
             switch((OverseerLib.ResourceProcessMonitor.FailType)((PelviTra.DropdownItem)ddlFailIf.SelectedItem).Value)
             {
-                case OverseerLib.ResourceProcessMonitor.FailType.InstancesLessThan:
-                case OverseerLib.ResourceProcessMonitor.FailType.InstancesMoreThan:
-                case OverseerLib.ResourceProcessMonitor.FailType.InstancesEqual:
+                case OverseerLib.ResourceProcessMonitor.FailType.LessThanInstances:
+                case OverseerLib.ResourceProcessMonitor.FailType.MoreThanInstances:
+                case OverseerLib.ResourceProcessMonitor.FailType.NotExactlyInstances:
                     htvFailIfSettings.ShowPage(pgInstances);
                     break;
-                case OverseerLib.ResourceProcessMonitor.FailType.Memory:
+                case OverseerLib.ResourceProcessMonitor.FailType.MemoryUsageExceeds:
                     htvFailIfSettings.ShowPage(pgMemory);
                     break;
-                case OverseerLib.ResourceProcessMonitor.FailType.CPU:
+                case OverseerLib.ResourceProcessMonitor.FailType.CPUUsageExceeds:
                     htvFailIfSettings.ShowPage(pgCPUPercent);
                     break;
                 default:
