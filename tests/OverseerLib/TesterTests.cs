@@ -203,6 +203,33 @@ namespace Overseer.Tests.OverseerLibTests
 		}
 
 		[Fact]
+		public void Sensatronics_ReadsTheMonitorsSensor_AndTheUpperLimitTrips()
+		{
+			// the environmental-monitor stand-in of stubs/EM1Device, reporting 72.5 degrees
+			string strDevice = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/EM1Device/em1device.py"));
+			int iPort = OverseerFixture.FreePort();
+			Process device = Process.Start(new ProcessStartInfo("/usr/bin/python3", String.Format("{0} {1} \"Server Room=72.5,40\"", strDevice, iPort)) { UseShellExecute = false });
+			try
+			{
+				for (int i = 0; i < 50 && !Connects(iPort); i++)
+				{
+					Thread.Sleep(100);
+				}
+				ResourceSensatronics sensor = new ResourceSensatronics() { Address = "127.0.0.1:" + iPort, GroupName = "Server Room", WarnAboveLimit = true, UpperLimit = 80 };
+				ResourceCheckResult ok = Check(sensor);
+				Assert.Equal(ResourceState.Success, ok.State);
+				Assert.Equal(72.5, ok.dData);
+				sensor.UpperLimit = 70;
+				Assert.Equal(ResourceState.Failure, Check(sensor).State);
+			}
+			finally
+			{
+				device.Kill();
+				device.WaitForExit();
+			}
+		}
+
+		[Fact]
 		public void DBQuery_ThroughAnODBCDataSource()
 		{
 			// A SQLite database behind a DSN of the test's own odbc.ini (Debian's unixodbc + libsqliteodbc).
