@@ -346,6 +346,7 @@ namespace DevExpress.XtraEditors
 	public class CheckEdit : CheckBox, IDXEdit
 	{
 		readonly RepositoryItemCheckEdit _Properties = new RepositoryItemCheckEdit();
+		CheckState _LastState;
 		string _ToolTip;
 
 		public CheckEdit() { _Properties._Owner = this; }
@@ -363,9 +364,18 @@ namespace DevExpress.XtraEditors
 		public string ToolTip { get { return _ToolTip; } set { _ToolTip = value; EditHelper.SetToolTip(this, value); } }
 		bool InRadioGroup { get { return _Properties.RadioGroupIndex >= 0; } }
 
-		protected override void OnCheckStateChanged(EventArgs e)
+		// Mono raises only one of CheckedChanged / CheckStateChanged for a change: both lead here, once per state.
+		protected override void OnCheckedChanged(EventArgs e) { base.OnCheckedChanged(e); StateChanged(); }
+		protected override void OnCheckStateChanged(EventArgs e) { base.OnCheckStateChanged(e); StateChanged(); }
+		void StateChanged()
 		{
-			base.OnCheckStateChanged(e);
+			if (CheckState == _LastState) return;
+			_LastState = CheckState;
+			UncheckGroup();
+			EditHelper.Raise(EditValueChanged, this);
+		}
+		void UncheckGroup()
+		{
 			if (InRadioGroup && Checked && null != Parent)
 			{
 				foreach (Control c in Parent.Controls)
@@ -374,7 +384,6 @@ namespace DevExpress.XtraEditors
 					if (null != other && other != this && other._Properties.RadioGroupIndex == _Properties.RadioGroupIndex) other.Checked = false;
 				}
 			}
-			EditHelper.Raise(EditValueChanged, this);
 		}
 		protected override void OnClick(EventArgs e)
 		{

@@ -342,6 +342,7 @@ namespace DevExpress.XtraScheduler
 			Size = new Size(400, 300);
 			Controls.Add(_Scroll);
 			_Scroll.Scroll += (s, e) => Invalidate();
+			_Scroll.Maximum = 48 * DayRowHeight;
 			_Scroll.Value = 8 * 2 * DayRowHeight;
 		}
 		public SchedulerStorage Storage
@@ -477,7 +478,9 @@ namespace DevExpress.XtraScheduler
 				}
 				int iBody = rc.Height - DayHeader - AllDayStrip, iTotal = 48 * DayRowHeight;
 				_Scroll.Visible = iTotal > iBody;
-				_Scroll.Maximum = Math.Max(0, iTotal - iBody) + _Scroll.LargeChange - 1;
+				int iMax = Math.Max(0, iTotal - iBody);
+				if (_Scroll.Value > iMax) _Scroll.Value = iMax;
+				_Scroll.Maximum = iMax + _Scroll.LargeChange - 1;
 				int iWidth = rc.Width - RulerWidth - (_Scroll.Visible ? _Scroll.Width : 0), y = DayHeader + AllDayStrip - (_Scroll.Visible ? _Scroll.Value : 0);
 				for (int i = 0; i < days.Count; i++)
 					_Lanes.Add(new Lane { Horizontal = false, From = days[i], To = days[i].AddDays(1), Cell = TimeSpan.FromMinutes(30),

@@ -297,6 +297,7 @@ namespace DevExpress.XtraScheduler
 				{
 					object o = list is IBindingList && ((IBindingList)list).AllowNew ? ((IBindingList)list).AddNew() : Activator.CreateInstance(ItemType(list));
 					if (!list.Contains(o)) list.Add(o);
+					if (list is ICancelAddNew) ((ICancelAddNew)list).EndNew(list.IndexOf(o));
 					pAppointment._Source = o;
 					Write(pAppointment, null);
 				}
