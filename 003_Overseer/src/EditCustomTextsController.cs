@@ -9,7 +9,7 @@ using System.Data;
 
 using NorroVio;
 using PelviTra;
-using PelviTra.DataBrowserEx;
+using static PelviTra.DataBrowserEx;
 
 using OverseerLib;
 

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using DevExpress.Utils;
 
 using PelviTra;
-using PelviTra.DataBrowserEx;
+using static PelviTra.DataBrowserEx;
 using OverseerLib;
 
 namespace Overseer

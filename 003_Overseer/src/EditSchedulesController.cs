@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using PelviTra;
-using PelviTra.DataBrowserEx;
+using static PelviTra.DataBrowserEx;
 
 using OverseerLib;
 using NorroVio;

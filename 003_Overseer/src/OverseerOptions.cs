@@ -21,7 +21,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace Overseer
 {
-    public partial class OverseerOptions : Options
+    public partial class OverseerOptions : PelviTra.Options
     {
         #region Member Variables
         bool bBindEvents = false;

@@ -10,7 +10,6 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using PelviTra.base_classes;
 
 namespace PelviTra
 {

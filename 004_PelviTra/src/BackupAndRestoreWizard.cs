@@ -238,14 +238,26 @@ namespace PelviTra
         /// handler.
         /// </summary>
         private int _TotalRows = 0;
+        /// <summary>
+        /// Rows reported for the tables copied before the current one, and the current table with
+        /// its rows reported so far (the copy reports a table's rows by the thousand).
+        /// </summary>
+        private int _RowsBefore = 0, _TableRows = 0;
+        private string _strTable = null;
         void dalIE_OnTableCopyProgress(object sender, DALImportExport.TableCopyProgressEventArgs e)
         {
+            if (e.strTableName != _strTable)
+            {
+                _RowsBefore += _TableRows;
+                _strTable = e.strTableName;
+            }
+            _TableRows = e.iRowCount;
             // The label shows this table's share and the bar shows the overall share, both
             // computed in float so the division does not truncate to zero. For example, 250 rows
-            // of a 1000-row table with 5000 rows in total gives a label of 25% and a bar position
-            // of 5.
+            // of a 1000-row table, after 2000 rows of other tables with 5000 rows in total, gives
+            // a label of 25% and a bar position of 45. With no rows at all the bar stays at 0.
             lblProgress.Text = string.Format("Copying {0} table({1}%)", e.strTableName, Convert.ToInt32(((float)e.iRowCount / (float)e.iTotalCount) * 100));
-            progressBar.Position = Convert.ToInt32(((float)e.iRowCount / (float)_TotalRows) * 100);
+            progressBar.Position = 0 == _TotalRows ? 0 : Convert.ToInt32(((float)(_RowsBefore + e.iRowCount) / (float)_TotalRows) * 100);
             // Pumps messages so the label and bar repaint during the blocking copy.
             Application.DoEvents();
         }

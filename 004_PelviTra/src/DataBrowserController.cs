@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.Utils;
-using NorroVio.Utils;
 using PelviTra.Properties;
 
 namespace PelviTra
@@ -126,6 +125,34 @@ namespace PelviTra
         public List<DataBrowserColumn> Columns
         {
             get { return _Columns; }
+        }
+        #endregion
+
+        #region Edit and Delete
+        /// <summary>
+        /// As in the non-generic DataBrowserController: null edits a new item, and the item is
+        /// saved and put in the list only when its edit form returns OK.
+        /// </summary>
+        public virtual void Edit(DataEditableItem pItem)
+        {
+            if (null == pItem)
+                pItem = _ItemList.New();
+            ConstructorInfo xConstructor = GetEditFormType(pItem).GetConstructor(new Type[] { typeof(DataEditableItem) });
+            EditFormBase xForm = (EditFormBase)xConstructor.Invoke(new object[] { pItem });
+            if (DialogResult.OK == xForm.ShowDialog()) {
+                bool xwasNew = xForm.DataItem.New;
+                xForm.DataItem.Save();
+                if (xwasNew)
+                    _ItemList.Add((T)xForm.DataItem);
+                else if (_ItemList.Contains((T)pItem))
+                    _ItemList[_ItemList.IndexOf((T)pItem)] = (T)xForm.DataItem;
+            }
+        }
+
+        public void Delete(DataEditableItem pItem)
+        {
+            pItem.Delete();
+            _ItemList.Remove((T)pItem);
         }
         #endregion
 

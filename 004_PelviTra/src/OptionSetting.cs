@@ -30,23 +30,23 @@ namespace PelviTra
       /// <summary>
       /// This is a textbox control type
       /// </summary>
-      Textbox,
+      TEXT,
       /// <summary>
       /// This is a checkbox control type
       /// </summary>
-      Checkbox,
+      CHECKBOX,
       /// <summary>
       /// This is a radiobox control type
       /// </summary>
-      Radiobox,
+      RADIO,
       /// <summary>
       /// This is a spin box control type
       /// </summary>
-      SpinBox,
+      SPIN_EDIT,
       /// <summary>
       /// This is a color box control type
       /// </summary>
-      ColorBox,
+      COLOR,
       /// <summary>
       /// This is a skin box control type
       /// </summary>
@@ -54,7 +54,7 @@ namespace PelviTra
       /// <summary>
       /// This is a dropdown box control type
       /// </summary>
-      DropdownBox
+      COMBO
     }
     /// <summary>
     /// Setting types for the Options
@@ -64,15 +64,15 @@ namespace PelviTra
       /// <summary>
       /// This setting is a string data type
       /// </summary>
-      String,
+      STRING,
       /// <summary>
       /// This setting is an integer data type
       /// </summary>
-      Int,
+      INT,
       /// <summary>
       /// This setting is a boolean data type
       /// </summary>
-      Bool,
+      BOOL,
       /// <summary>
       /// This setting is a double data type
       /// </summary>
@@ -123,8 +123,8 @@ namespace PelviTra
     /// <value>The type of the setting.</value>
     public SettingType settingType
     {
-      // Each handler accepts only some values: Textbox takes String, Checkbox takes Bool, Radiobox
-      // and ColorBox take Int, SpinBox takes Int or Double, and DropdownBox takes Int or String.
+      // Each handler accepts only some values: TEXT takes STRING, CHECKBOX takes BOOL, RADIO and
+      // COLOR take INT, SPIN_EDIT takes INT or Double, and COMBO takes INT or STRING.
       // Other values throw, and SkinBox never checks this one.
       get { return __settingType; }
       private set { __settingType = value; }

@@ -109,7 +109,7 @@ namespace PelviTra
 			GeneralDisplay = new OptionPage("Display", OptionsTabs.TabPages.IndexOf(GeneralSettings_Default));
 			// SKIN is bound with the SkinBox control type, so its loading and saving go through
 			// HandleSkinboxControlType.
-			GeneralDisplay.OptionSettings.Add(new OptionSetting(this.SKIN, OptionSetting.ControlType.SkinBox, "SKIN", OptionSetting.SettingType.String));
+			GeneralDisplay.OptionSettings.Add(new OptionSetting(this.SKIN, OptionSetting.ControlType.SkinBox, "SKIN", OptionSetting.SettingType.STRING));
 			
 			group.OptionPages.Add(GeneralDisplay);
 
@@ -276,7 +276,7 @@ namespace PelviTra
 
 			switch (pSetting.settingType)
 			{
-				case OptionSetting.SettingType.String:
+				case OptionSetting.SettingType.STRING:
 					if (pSave)
 						App.Settings.SetSetting(pSetting.SettingName, control.Text);
 					else
@@ -298,7 +298,7 @@ namespace PelviTra
 
 			switch (pSetting.settingType)
 			{
-				case OptionSetting.SettingType.Bool:
+				case OptionSetting.SettingType.BOOL:
 					if (pSave)					
 						App.Settings.SetSetting(pSetting.SettingName, control.Checked);
 					else
@@ -321,7 +321,7 @@ namespace PelviTra
 
 			switch (pSetting.settingType)
 			{
-				case OptionSetting.SettingType.Int:
+				case OptionSetting.SettingType.INT:
 					if (pSave)
 						App.Settings.SetSetting(pSetting.SettingName, Convert.ToInt32(control.SelectedIndex));
 					else
@@ -344,7 +344,7 @@ namespace PelviTra
 
 			switch (pSetting.settingType)
 			{
-				case OptionSetting.SettingType.Int:
+				case OptionSetting.SettingType.INT:
 					if (pSave)
 						App.Settings.SetSetting(pSetting.SettingName, Convert.ToInt32(control.EditValue));
 					else
@@ -373,7 +373,7 @@ namespace PelviTra
 
 			switch (pSetting.settingType)
 			{
-				case OptionSetting.SettingType.Int:
+				case OptionSetting.SettingType.INT:
 					if (pSave)
 						App.Settings.SetSetting(pSetting.SettingName, (int)control.EditValue);
 					else
@@ -392,8 +392,7 @@ namespace PelviTra
 		{
 			// Saving stores the selected skin's SkinName and applies that skin at once, so Apply
 			// changes the look without closing the dialog; a null selection throws. Loading looks
-			// the skin up by the "SKIN" setting whatever SettingName holds, and settingType is
-			// never checked.
+			// the skin up by the same SettingName, and settingType is never checked.
 			ComboBoxEdit control = (ComboBoxEdit)pSetting.Control;
 
 			if (pSave)
@@ -402,7 +401,7 @@ namespace PelviTra
 				AppLookAndFeel.CurrentSkin = (AppSkin)control.SelectedItem;
 			}
 			else
-				control.SelectedItem = AppLookAndFeel.FindSkin(App.Settings.GetSetting("SKIN"));
+				control.SelectedItem = AppLookAndFeel.FindSkin(App.Settings.GetSetting(pSetting.SettingName));
 		}
 		/// <summary>
 		/// Handle the 'dropdown' control type for load/save
@@ -420,10 +419,10 @@ namespace PelviTra
 			{
 				switch (pSetting.settingType)
 				{
-					case OptionSetting.SettingType.Int:
+					case OptionSetting.SettingType.INT:
 						App.Settings.SetSetting(pSetting.SettingName, Convert.ToInt32(((DropdownItem)control.SelectedItem).Value));
 						break;
-					case OptionSetting.SettingType.String:
+					case OptionSetting.SettingType.STRING:
 						App.Settings.SetSetting(pSetting.SettingName, ((DropdownStringItem)control.SelectedItem).Value);
 						break;
 					default:
@@ -434,12 +433,12 @@ namespace PelviTra
 			{
 				switch (pSetting.settingType)
 				{
-					case OptionSetting.SettingType.Int:
+					case OptionSetting.SettingType.INT:
 						// Loading builds a new item with an empty caption and the stored value,
 						// and assigns it as the selection.
 						control.SelectedItem = new DropdownItem("", App.Settings.GetSettingInt(pSetting.SettingName));
 						break;
-					case OptionSetting.SettingType.String:
+					case OptionSetting.SettingType.STRING:
 						control.SelectedItem = new DropdownStringItem("", App.Settings.GetSetting(pSetting.SettingName));
 						break;
 					default:
@@ -467,25 +466,25 @@ namespace PelviTra
 							case OptionSetting.ControlType.Manual:
 								HandleManualControlType(setting, bSave);
 								break;
-							case OptionSetting.ControlType.Textbox:
+							case OptionSetting.ControlType.TEXT:
 								HandleTextboxControlType(setting, bSave);
 								break;
-							case OptionSetting.ControlType.Checkbox:
+							case OptionSetting.ControlType.CHECKBOX:
 								HandleCheckboxControlType(setting, bSave);
 								break;
-							case OptionSetting.ControlType.Radiobox:
+							case OptionSetting.ControlType.RADIO:
 								HandleRadioboxControlType(setting, bSave);
 								break;
-							case OptionSetting.ControlType.SpinBox:
+							case OptionSetting.ControlType.SPIN_EDIT:
 								HandleSpinboxControlType(setting, bSave);
 								break;
-							case OptionSetting.ControlType.ColorBox:
+							case OptionSetting.ControlType.COLOR:
 								HandleColorboxControlType(setting, bSave);
 								break;
 							case OptionSetting.ControlType.SkinBox:
 								HandleSkinboxControlType(setting, bSave);
 								break;
-							case OptionSetting.ControlType.DropdownBox:
+							case OptionSetting.ControlType.COMBO:
 								HandleDropdownBoxControlType(setting, bSave);
 								break;
 						}
@@ -661,6 +660,7 @@ namespace PelviTra
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Options";
 			this.Load += new System.EventHandler(this.Options_Load);
+			this.Paint += new System.Windows.Forms.PaintEventHandler(this.Options_Paint);
 			((System.ComponentModel.ISupportInitialize)(this.PropertyTree)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.OptionsTabs)).EndInit();
 			this.OptionsTabs.ResumeLayout(false);
