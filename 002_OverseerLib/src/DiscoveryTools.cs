@@ -18,7 +18,9 @@ namespace OverseerLib
         public static DiscoveryHostList DiscoverHostsFromActiveDirectory()
         {
             DiscoveryHostList hosts = new DiscoveryHostList();
-            using (DirectorySearcher searcher = new DirectorySearcher("(objectCategory=computer)"))
+            // the domain of this machine (under Mono: the directory server of the program's configuration)
+            using (DirectoryEntry domain = new DirectoryEntry())
+            using (DirectorySearcher searcher = new DirectorySearcher(domain, "(objectCategory=computer)"))
             {
                 searcher.PropertiesToLoad.Add("name");
                 searcher.PropertiesToLoad.Add("distinguishedName");

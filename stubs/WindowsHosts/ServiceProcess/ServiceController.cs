@@ -251,10 +251,9 @@ namespace System.ServiceProcess
             List<int> lst = new List<int>();
             string strFile = Path.GetFileName(pImage);
             bool bMono = pImage.EndsWith(".exe", StringComparison.OrdinalIgnoreCase);
-            int iSelf = ProcFs.CurrentPid;
             foreach (ProcEntry e in ProcFs.GetProcesses())
             {
-                if (e.Pid == iSelf || e.Args.Length == 0)
+                if (e.Args.Length == 0)
                 {
                     continue;
                 }

@@ -1,0 +1,211 @@
+/*
+ * The monitoring loop of the service. Every second it re-reads the resources and starts the check
+ * of each one that is due - enabled, its schedule active and not inside one of the schedule's
+ * exceptions, and its "check every" seconds passed since its last check - on a worker thread of
+ * its own (the tester keeps the books). A stop ends the loop and aborts the checks still running.
+ * Nothing is monitored while the licence does not cover it: an expired trial, more resources than
+ * licensed, or a SQL Server database without the SQL add-on.
+ */
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using DevExpress.XtraScheduler;
+using NorroVio;
+using OverseerLib;
+using Resource = OverseerLib.Resource;
+
+namespace OverseerSvc
+{
+    public class ResourceMonitor
+    {
+        private readonly ManualResetEvent _StopEvent = new ManualResetEvent(false);
+        private readonly Dictionary<int, Thread> _Checks = new Dictionary<int, Thread>();
+        private Thread _Thread = null;
+        private string _strNotLicensed = null;
+
+        public void Start()
+        {
+            _Thread = new Thread(Run);
+            _Thread.Name = "ResourceMonitor";
+            _Thread.Start();
+        }
+
+        public void Stop()
+        {
+            _StopEvent.Set();
+            _Thread.Join();
+            List<Thread> checks;
+            lock (_Checks)
+            {
+                checks = new List<Thread>(_Checks.Values);
+            }
+            foreach (Thread check in checks)
+            {
+                check.Abort();
+            }
+            foreach (Thread check in checks)
+            {
+                check.Join();
+            }
+        }
+
+        private void Run()
+        {
+            do
+            {
+                try
+                {
+                    CheckDueResources(DateTime.Now);
+                }
+                catch (Exception l_e)
+                {
+                    OverseerLog.Write("ResourceMonitor - EXCEPTION:{0}", l_e.ToString());
+                }
+            } while (!_StopEvent.WaitOne(1000));
+        }
+
+        private void CheckDueResources(DateTime pNow)
+        {
+            if (!MonitoringLicensed())
+            {
+                return;
+            }
+            Dictionary<int, Schedule> schedules = new Dictionary<int, Schedule>();
+            foreach (Resource resource in ResourceList.GetList(0, ResourceType.Unknown))
+            {
+                Schedule schedule;
+                if (!schedules.TryGetValue(resource.ScheduleID, out schedule))
+                {
+                    // as the tester does, a resource without a schedule gets the default one
+                    schedule = Schedule.GetByID(resource.ScheduleID) ?? new Schedule();
+                    schedules[resource.ScheduleID] = schedule;
+                }
+                lock (_Checks)
+                {
+                    if (!_Checks.ContainsKey(resource.ID) && IsDue(resource, schedule, pNow))
+                    {
+                        Thread check = new Thread(Check);
+                        check.Name = String.Format("Check {0}", resource.ID);
+                        _Checks[resource.ID] = check;
+                        check.Start(resource);
+                    }
+                }
+            }
+        }
+
+        private void Check(object pResource)
+        {
+            Resource resource = (Resource)pResource;
+            try
+            {
+                resource.GetTester().Test(false);
+            }
+            catch (ThreadAbortException)
+            {
+                OverseerLog.Write("Check of {0} aborted", resource.Name);
+            }
+            catch (Exception l_e)
+            {
+                OverseerLog.Write("Check of {0} - EXCEPTION:{1}", resource.Name, l_e.ToString());
+            }
+            finally
+            {
+                lock (_Checks)
+                {
+                    _Checks.Remove(resource.ID);
+                }
+            }
+        }
+
+        private bool MonitoringLicensed()
+        {
+            OverseerApp app = OverseerApp.GetInstance(null);
+            string strNotLicensed = null;
+            if (app.License.IsTrial && app.License.TrialLicense.IsExpired)
+            {
+                strNotLicensed = "the trial has expired";
+            }
+            else if (ResourceList.GetTotalResources() > app.License.ResourcesLicensed)
+            {
+                strNotLicensed = "the resource license limit has been exceeded";
+            }
+            else if (BRASATECApp.DBType.MSSQL == app.DatabaseType && !app.License.MSSQLLicensed)
+            {
+                strNotLicensed = "the MSSQL database is in use without a valid SQL add-on license";
+            }
+            if (strNotLicensed != _strNotLicensed)
+            {
+                OverseerLog.Write(null == strNotLicensed ? "Resources are monitored" : "Resources are NOT monitored: {0}", strNotLicensed);
+                _strNotLicensed = strNotLicensed;
+            }
+            return null == strNotLicensed;
+        }
+
+        /// <summary>
+        /// Whether pResource is to be checked at pNow under pSchedule.
+        /// </summary>
+        public static bool IsDue(Resource pResource, Schedule pSchedule, DateTime pNow)
+        {
+            return !pResource.Disabled && pSchedule.Active && pNow.Subtract(pResource.LastCheck).TotalSeconds >= pSchedule.CheckEveryVal
+                && !InException(pSchedule.Exceptions, pNow);
+        }
+
+        /// <summary>
+        /// Whether pNow falls inside one of the exceptions, or inside an occurrence of a recurring one
+        /// (every Periodicity days, weeks on its WeekDays, months or years from its start, until its
+        /// end date or for its number of occurrences).
+        /// </summary>
+        private static bool InException(ScheduleExceptions pExceptions, DateTime pNow)
+        {
+            foreach (Appointment appointment in pExceptions.Appointments)
+            {
+                RecurrenceInfo recurrence = appointment.RecurrenceInfo;
+                if (AppointmentType.Pattern != appointment.Type || null == recurrence)
+                {
+                    if (appointment.Start <= pNow && pNow < appointment.End)
+                    {
+                        return true;
+                    }
+                    continue;
+                }
+                int iCount = 0;
+                for (DateTime day = recurrence.Start.Date; day <= pNow.Date; day = day.AddDays(1))
+                {
+                    if (!Recurs(recurrence, day))
+                    {
+                        continue;
+                    }
+                    if ((RecurrenceRange.OccurrenceCount == recurrence.Range && ++iCount > recurrence.OccurrenceCount) || (RecurrenceRange.EndByDate == recurrence.Range && day > recurrence.End.Date))
+                    {
+                        break;
+                    }
+                    DateTime start = day + recurrence.Start.TimeOfDay;
+                    if (start <= pNow && pNow < start + appointment.Duration)
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
+        private static bool Recurs(RecurrenceInfo pRecurrence, DateTime pDay)
+        {
+            DateTime first = pRecurrence.Start.Date;
+            int iPeriod = Math.Max(1, pRecurrence.Periodicity);
+            switch (pRecurrence.Type)
+            {
+                case RecurrenceType.Daily:
+                    return 0 == (pDay - first).Days % iPeriod;
+                case RecurrenceType.Weekly:
+                    return 0 != ((int)pRecurrence.WeekDays & (1 << (int)pDay.DayOfWeek)) && 0 == (pDay.AddDays(-(int)pDay.DayOfWeek) - first.AddDays(-(int)first.DayOfWeek)).Days / 7 % iPeriod;
+                case RecurrenceType.Monthly:
+                    int iMonths = (pDay.Year - first.Year) * 12 + pDay.Month - first.Month;
+                    return 0 == iMonths % iPeriod && first.AddMonths(iMonths) == pDay;
+                default:
+                    int iYears = pDay.Year - first.Year;
+                    return 0 == iYears % iPeriod && first.AddYears(iYears) == pDay;
+            }
+        }
+    }
+}
