@@ -9,10 +9,8 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using DevExpress.XtraScheduler;
 using NorroVio;
 using OverseerLib;
-using Resource = OverseerLib.Resource;
 
 namespace OverseerSvc
 {
@@ -147,65 +145,7 @@ namespace OverseerSvc
         public static bool IsDue(Resource pResource, Schedule pSchedule, DateTime pNow)
         {
             return !pResource.Disabled && pSchedule.Active && pNow.Subtract(pResource.LastCheck).TotalSeconds >= pSchedule.CheckEveryVal
-                && !InException(pSchedule.Exceptions, pNow);
-        }
-
-        /// <summary>
-        /// Whether pNow falls inside one of the exceptions, or inside an occurrence of a recurring one
-        /// (every Periodicity days, weeks on its WeekDays, months or years from its start, until its
-        /// end date or for its number of occurrences).
-        /// </summary>
-        private static bool InException(ScheduleExceptions pExceptions, DateTime pNow)
-        {
-            foreach (Appointment appointment in pExceptions.Appointments)
-            {
-                RecurrenceInfo recurrence = appointment.RecurrenceInfo;
-                if (AppointmentType.Pattern != appointment.Type || null == recurrence)
-                {
-                    if (appointment.Start <= pNow && pNow < appointment.End)
-                    {
-                        return true;
-                    }
-                    continue;
-                }
-                int iCount = 0;
-                for (DateTime day = recurrence.Start.Date; day <= pNow.Date; day = day.AddDays(1))
-                {
-                    if (!Recurs(recurrence, day))
-                    {
-                        continue;
-                    }
-                    if ((RecurrenceRange.OccurrenceCount == recurrence.Range && ++iCount > recurrence.OccurrenceCount) || (RecurrenceRange.EndByDate == recurrence.Range && day > recurrence.End.Date))
-                    {
-                        break;
-                    }
-                    DateTime start = day + recurrence.Start.TimeOfDay;
-                    if (start <= pNow && pNow < start + appointment.Duration)
-                    {
-                        return true;
-                    }
-                }
-            }
-            return false;
-        }
-
-        private static bool Recurs(RecurrenceInfo pRecurrence, DateTime pDay)
-        {
-            DateTime first = pRecurrence.Start.Date;
-            int iPeriod = Math.Max(1, pRecurrence.Periodicity);
-            switch (pRecurrence.Type)
-            {
-                case RecurrenceType.Daily:
-                    return 0 == (pDay - first).Days % iPeriod;
-                case RecurrenceType.Weekly:
-                    return 0 != ((int)pRecurrence.WeekDays & (1 << (int)pDay.DayOfWeek)) && 0 == (pDay.AddDays(-(int)pDay.DayOfWeek) - first.AddDays(-(int)first.DayOfWeek)).Days / 7 % iPeriod;
-                case RecurrenceType.Monthly:
-                    int iMonths = (pDay.Year - first.Year) * 12 + pDay.Month - first.Month;
-                    return 0 == iMonths % iPeriod && first.AddMonths(iMonths) == pDay;
-                default:
-                    int iYears = pDay.Year - first.Year;
-                    return 0 == iYears % iPeriod && first.AddYears(iYears) == pDay;
-            }
+                && 0 == pSchedule.Exceptions.GetAppointments(pNow, pNow.AddTicks(1)).Count;
         }
     }
 }

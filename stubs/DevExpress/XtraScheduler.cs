@@ -389,6 +389,13 @@ namespace DevExpress.XtraScheduler
 		public void EndInit() { }
 		/// <summary>Re-reads the bound appointment list.</summary>
 		public void RefreshData() { _Appointments.Load(); }
+		/// <summary>The appointments, and the occurrences of the recurring ones, that overlap [pStart, pEnd).</summary>
+		public AppointmentBaseCollection GetAppointments(DateTime pStart, DateTime pEnd)
+		{
+			AppointmentBaseCollection found = new AppointmentBaseCollection();
+			foreach (Appointment a in _Appointments) found.AddRange(a.GetShown(pStart, pEnd));
+			return found;
+		}
 
 		public event PersistentObjectsEventHandler AppointmentsChanged;
 		public event PersistentObjectsEventHandler AppointmentsDeleted;
