@@ -146,6 +146,8 @@ namespace OverseerLib
             SetDefaultSetting("LOG_RETENTION_DAYS", "90");
             SetDefaultSetting("CHECK SQLITE SIZE", "1");
             SetDefaultSetting("CHECK_NEW_VERSION_ON_STARTUP", "1");
+            // the skin in force until one is chosen, so the options' skin list has a selection
+            SetDefaultSetting("SKIN", DevExpress.LookAndFeel.UserLookAndFeel.Default.ActiveLookAndFeel.SkinName);
         }
 
         private void SetDefaultSetting(string pName, string pValue)

@@ -247,6 +247,8 @@ namespace Overseer
                 TestResourceForm form = new TestResourceForm((Resource)resource);
                 form.ShowDialog();
                 _DataItem = Resource.GetByID(resource.ID);
+                grdActions.DataSource = CurrentResource.ResourceActions;
+                resourceHistory1.Init(CurrentResource.ID);
                 Settings.UpdateResource((Resource)_DataItem);
                 this.UpdateData(false);
             }

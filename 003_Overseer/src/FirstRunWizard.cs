@@ -775,7 +775,7 @@ namespace Overseer
             sys.SetSetting("EMAIL_FROM_NAME", this.EMAIL_FROM_NAME.Text);
             sys.SetSetting("EMAIL_FROM_ADDRESS", this.EMAIL_FROM_ADDRESS.Text);
 
-            NotificationGroups groups = NotificationGroups.GetList();
+            List_NotificationGroups groups = List_NotificationGroups.GetList();
             // Notifications go only into the first group. With no groups, no email or SMS
             // notification is created at all, even if checked.
             if (groups.Count>0)

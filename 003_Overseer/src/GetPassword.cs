@@ -42,7 +42,7 @@ namespace Overseer
             // Keeps the previous selection so it can be restored after the list is rebuilt.
             object selectedItem = ddlPasswords.SelectedItem;
             ddlPasswords.Properties.Items.Clear();
-            foreach (Credential item in Credentials.GetList())
+            foreach (Credential item in List_Credentials.GetList())
             {
                 ddlPasswords.Properties.Items.Add(new DropdownItem(item.Name, item.ID));
             }

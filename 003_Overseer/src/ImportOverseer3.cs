@@ -129,7 +129,7 @@ namespace Overseer
 					{
 						// An incident reason is created only when no reason with that name exists,
 						// so running the import again does not add duplicates.
-						IncidentReason irFind = notifications.GetByName(dr.GetString("cName"));
+						IncidentReason irFind = (IncidentReason)notifications.Find(ir => ((IncidentReason)ir).Name == dr.GetString("cName"));
 						if (null == irFind)
 						{
 							OverseerLib.IncidentReason imported = new OverseerLib.IncidentReason(null);
@@ -144,14 +144,14 @@ namespace Overseer
 				dalCmdOld.CommandText = "SELECT * FROM Groups";
 				using (DALDataReader dr = dalCmdOld.ExecuteReader())
 				{
-					OverseerLib.Groups groups = OverseerLib.Groups.GetList();
+					OverseerLib.List_ResourceGroups groups = OverseerLib.List_ResourceGroups.GetList();
 
 					while (dr.Read())
 					{
-						OverseerLib.Group foundG = groups.GetByName(dr.GetString("cName"));
+						OverseerLib.ResourceGroup foundG = groups.Find(g => g.Name == dr.GetString("cName"));
 						if (null == foundG)
 						{
-							foundG = new OverseerLib.Group(null);
+							foundG = new OverseerLib.ResourceGroup(null);
 
 							foundG.Name = dr.GetString("cName");
 							foundG.Save();
@@ -244,7 +244,7 @@ namespace Overseer
 				#region Schedules
 				// we want to reuse existing schedules when appropriate so we don't go overboard creating new ones
 				OverseerLib.Schedules scheduleList = OverseerLib.Schedules.GetList();
-				OverseerLib.NotificationGroups notificationGroupList = OverseerLib.NotificationGroups.GetList();
+				OverseerLib.List_NotificationGroups notificationGroupList = OverseerLib.List_NotificationGroups.GetList();
 				// we're now ready to import resources
 				progressBar.Visible = true;
 				// make sure we know how many resources to import
@@ -282,7 +282,7 @@ namespace Overseer
 							case 2: // Ping
 								OverseerLib.ResourcePing ping = new OverseerLib.ResourcePing(null);
 								ping.Host = dr.GetString("cVal1");
-								ping.FailIf = 0 == dr.GetInt32("iVal1") ? OverseerLib.ResourcePing.FailType.Latency : OverseerLib.ResourcePing.FailType.Loss;
+								ping.FailIf = 0 == dr.GetInt32("iVal1") ? OverseerLib.ResourcePing.FailType.LATENCY_HIGHER : OverseerLib.ResourcePing.FailType.UNREACHABLE;
 								ping.Latency = dr.GetInt32("iVal2");
 								ping.Count = dr.GetInt32("iVal3");
 								// TolerancePercent is iVal4 as a share of iVal3, the ping count,
@@ -313,8 +313,16 @@ namespace Overseer
 								OverseerLib.ResourceEventLog eventlog = new OverseerLib.ResourceEventLog(null);
 								eventlog.MachineName = dr.GetString("cVal1");
 								eventlog.LogName = dr.GetString("cVal2");
-								eventlog.CustomSubject = dr.GetString("cVal3");
-								eventlog.CustomBody = dr.GetString("cVal4");
+								// The old custom subject and body become a custom text of their own.
+								if ("" != dr.GetString("cVal3") || "" != dr.GetString("cVal4"))
+								{
+									OverseerLib.CustomText customText = OverseerLib.CustomText.CreateDefault(OverseerLib.CustomText.CustomTextType.EventLog);
+									customText.Name = string.Format("Imported 3.0 {0}", dr.GetString("cName"));
+									customText.EventLogSubject = dr.GetString("cVal3");
+									customText.EventLogBody = dr.GetString("cVal4");
+									customText.Save();
+									eventlog.CustomTextID = customText.ID;
+								}
 
 								System.Xml.XmlDocument filters = new System.Xml.XmlDocument();
 								filters.XmlResolver = null;
@@ -343,7 +351,7 @@ namespace Overseer
 								diskspace.Path = dr.GetString("cVal1");
 								// 0 means fail on percent free. Any other value means fail on
 								// megabytes free. Both thresholds are copied either way.
-								diskspace.FailIf = 0 == dr.GetInt32("iVal1") ? OverseerLib.ResourceDiskSpace.FailType.Percent : OverseerLib.ResourceDiskSpace.FailType.Megabytes;
+								diskspace.FailIf = 0 == dr.GetInt32("iVal1") ? OverseerLib.ResourceDiskSpace.FailType.PercentageBelow : OverseerLib.ResourceDiskSpace.FailType.MegabytesBelow;
 								diskspace.PercentFree = dr.GetInt32("iVal2");
 								diskspace.MegabytesFree = dr.GetInt32("iVal3");
 
@@ -358,7 +366,7 @@ namespace Overseer
 								break;
 
 							case 6: // EMData
-								OverseerLib.ResourceEM1 em = new OverseerLib.ResourceEM1(null);
+								OverseerLib.ResourceSensatronics em = new OverseerLib.ResourceSensatronics(null);
 								em.Address = dr.GetString("cVal1");
 								em.GroupName = dr.GetString("cVal2");
 								// Values other than 0, 1 or 2 leave SensorType unset.
@@ -386,23 +394,23 @@ namespace Overseer
 								OverseerLib.ResourceProcessMonitor pro = new OverseerLib.ResourceProcessMonitor(null);
 								pro.MachineName = dr.GetString("cVal1");
 								pro.ProcessName = dr.GetString("cVal2");
-								// Both 0 and 1 map to Instances. Other values leave FailIf unset.
+								// Both 0 and 1 map to LessThanInstances. Other values leave FailIf unset.
 								switch (dr.GetInt32("iVal1"))
 								{
 									case 0:
-										pro.FailIf = OverseerLib.ResourceProcessMonitor.FailType.Instances;
+										pro.FailIf = OverseerLib.ResourceProcessMonitor.FailType.LessThanInstances;
 										break;
 									case 1: // Overseer 3.0 never used Instances exactly
-										pro.FailIf = OverseerLib.ResourceProcessMonitor.FailType.Instances;
+										pro.FailIf = OverseerLib.ResourceProcessMonitor.FailType.LessThanInstances;
 										break;
 									case 2:
-										pro.FailIf = OverseerLib.ResourceProcessMonitor.FailType.MemoryUsage;
+										pro.FailIf = OverseerLib.ResourceProcessMonitor.FailType.MemoryUsageExceeds;
 										break;
-									case 3:
-										pro.FailIf = OverseerLib.ResourceProcessMonitor.FailType.InstancesOrMemoryUsage;
+									case 3: // instances or memory: the instance count is checked
+										pro.FailIf = OverseerLib.ResourceProcessMonitor.FailType.LessThanInstances;
 										break;
-									case 4:
-										pro.FailIf = OverseerLib.ResourceProcessMonitor.FailType.InstancesAndMemoryUsage;
+									case 4: // instances and memory: the instance count is checked
+										pro.FailIf = OverseerLib.ResourceProcessMonitor.FailType.LessThanInstances;
 										break;
 								}
 								pro.Instances = dr.GetInt32("iVal2");
@@ -471,7 +479,7 @@ namespace Overseer
 		/// e-mail notifications of the old resource. It opens its own connection to the old
 		/// database because the caller's reader on Resources is still open.
 		/// </summary>
-		private int GetOrCreateNotificationGroup(OverseerLib.NotificationGroups pNotificationGroups, DAL_SQLite pConfigDB, Hashtable pOldNotificationIDs, int pResourceID)
+		private int GetOrCreateNotificationGroup(OverseerLib.List_NotificationGroups pNotificationGroups, DAL_SQLite pConfigDB, Hashtable pOldNotificationIDs, int pResourceID)
 		{
 			using (DALConnection conn = pConfigDB.ConnectDB())
 			using (DALCommand cmd = conn.CreateCommand())
@@ -542,8 +550,8 @@ namespace Overseer
 				// order wins.
 				bool maybe1 = (test.CheckEveryVal == pInterval);
 				bool maybe2 = (
-					(Schedule.NotifyAfterSetting.Never == test.NotifyAfter && 0 == pNotifyAfter) ||
-					(Schedule.NotifyAfterSetting.Minutes == test.NotifyAfter && test.NotifyAfterVal == pNotifyAfter)
+					(Schedule.NotifyAfterSetting.Immediately == test.NotifyAfter && 0 == pNotifyAfter) ||
+					(Schedule.NotifyAfterSetting.After == test.NotifyAfter && test.NotifyAfterVal == pNotifyAfter)
 				);
 				bool maybe3 = (test.NotifyEveryVal == pNotifyEvery);
 				bool maybe4 = (test.NotifyMaxVal == pNotifyMax);
@@ -557,10 +565,10 @@ namespace Overseer
 			Schedule s = new Schedule(null);
 			s.Name = "Imported 3.0 Schedule";
 			s.CheckEveryVal = pInterval;
-			// Zero minutes in the old data means never notify, and any other value becomes a
-			// minute count. This is the same rule as the Never/Minutes test in the matching loop
+			// Zero in the old data means notify at once, and any other value becomes a notify-after
+			// count. This is the same rule as the Immediately/After test in the matching loop
 			// above, so a created schedule matches later rows with the same values.
-			s.NotifyAfter = (0 == pNotifyAfter ? Schedule.NotifyAfterSetting.Never : Schedule.NotifyAfterSetting.Minutes);
+			s.NotifyAfter = (0 == pNotifyAfter ? Schedule.NotifyAfterSetting.Immediately : Schedule.NotifyAfterSetting.After);
 			s.NotifyAfterVal = pNotifyAfter;
 			s.NotifyEveryVal = pNotifyEvery;
 			s.NotifyMaxVal = pNotifyMax;

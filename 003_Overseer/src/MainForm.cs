@@ -93,7 +93,7 @@ namespace Overseer
                     btn.Tag = rt;
                     btn.ItemClick += (sender, e) =>
                         {
-                            _ResourceController.NewResource((ResourceType)btn.Tag, (int)this.ResourceGroupTree.Selection[0].GetValue("group")); ;
+                            _ResourceController.NewResource((ResourceType)btn.Tag, 0 == this.ResourceGroupTree.Selection.Count ? 0 : (int)this.ResourceGroupTree.Selection[0].GetValue("group")); ;
                         };
 
                     btnNew.AddItem(btn);

@@ -4,6 +4,7 @@ namespace Overseer
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
+	using OverseerSkin = PelviTra.AppSkin;
 	/// <summary>
 	/// Summary description for Options.
 	/// </summary>
@@ -17,7 +18,7 @@ namespace Overseer
 		private DevExpress.XtraEditors.SimpleButton btnApply;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn colName;
 		private DevExpress.XtraTab.XtraTabPage GeneralSettings_Email;
-		private OverseerControls.SimpleTreeControl PropertyTree;
+		private PelviTra.SimpleTreeControl PropertyTree;
 		private DevExpress.XtraEditors.GroupControl groupControl1;
 		private DevExpress.XtraEditors.TextEdit SMTP_RELAY_PASSWORD;
 		private DevExpress.XtraEditors.LabelControl labelControl6;
@@ -396,7 +397,7 @@ namespace Overseer
 			this.btnOK = new DevExpress.XtraEditors.SimpleButton();
 			this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
 			this.btnApply = new DevExpress.XtraEditors.SimpleButton();
-			this.PropertyTree = new OverseerControls.SimpleTreeControl();
+			this.PropertyTree = new PelviTra.SimpleTreeControl();
 			this.colName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
 			((System.ComponentModel.ISupportInitialize)(this.OptionsTabs)).BeginInit();
 			this.OptionsTabs.SuspendLayout();

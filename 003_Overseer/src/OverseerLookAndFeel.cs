@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using DevExpress.LookAndFeel;
+using OverseerSkin = PelviTra.AppSkin;
 
 namespace Overseer
 {

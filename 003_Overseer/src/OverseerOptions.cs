@@ -163,7 +163,7 @@ namespace Overseer
                 }
 
                 RegistryKey ServiceKey = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\services\OverseerSvc");
-                lblIntegratedNote.Text = String.Format("{0} Windows user must be granted full access to SQL server database", (string)ServiceKey.GetValue("ObjectName"));
+                lblIntegratedNote.Text = String.Format("{0} Windows user must be granted full access to SQL server database", (null == ServiceKey ? null : (string)ServiceKey.GetValue("ObjectName")) ?? "The Overseer service's");
 
                 new List<Control>() { lblProxyAddress, txtProxyAddress, lblProxyUsername, txtProxyUsername, lblProxyPassword, txtProxyPassword, chkProxyBypassOnLocal}.ForEach(c => c.Enabled= (2 == (int)((DropdownItem)ddlUseProxy.SelectedItem).Value));
 

@@ -98,6 +98,7 @@ namespace DevExpress.XtraGrid
 				Columns.Add(dc);
 			}
 			RowHeadersVisible = _MainView.OptionsView.ShowIndicator;
+			MultiSelect = _MainView.OptionsSelection.MultiSelect;
 			AllowUserToOrderColumns = _MainView.OptionsCustomization.AllowColumnMoving;
 		}
 
@@ -106,7 +107,20 @@ namespace DevExpress.XtraGrid
 			GridColumn col = e.ColumnIndex >= 0 ? Columns[e.ColumnIndex].Tag as GridColumn : null;
 			string s = null == col || col.ColumnEdit is RepositoryItemCheckEdit ? null : col.DisplayFormat.FormatValue(e.Value);
 			if (null != s) { e.Value = s; e.FormattingApplied = true; }
+			if (e.RowIndex >= 0 && null != _MainView) _MainView.RaiseRowStyle(e.RowIndex, e.CellStyle);
 			base.OnCellFormatting(e);
+		}
+		protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
+		{
+			base.OnColumnWidthChanged(e);
+			GridColumn col = e.Column.Tag as GridColumn;
+			if (null != col) col._Width = e.Column.Width;
+		}
+		protected override void OnColumnDisplayIndexChanged(DataGridViewColumnEventArgs e)
+		{
+			base.OnColumnDisplayIndexChanged(e);
+			GridColumn col = e.Column.Tag as GridColumn;
+			if (null != col) col._VisibleIndex = e.Column.DisplayIndex;
 		}
 		protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
 		{
@@ -198,7 +212,8 @@ namespace DevExpress.XtraGrid.Columns
 		internal GridView _View;
 		string _FieldName = "", _Caption;
 		bool _Visible;
-		int _VisibleIndex = -1, _Width = 75, _MinWidth = 20, _MaxWidth;
+		internal int _VisibleIndex = -1, _Width = 75;
+		int _MinWidth = 20, _MaxWidth;
 		RepositoryItem _ColumnEdit;
 		readonly OptionsColumn _OptionsColumn = new OptionsColumn();
 		readonly FormatInfo _DisplayFormat = new FormatInfo(), _GroupFormat = new FormatInfo();
@@ -292,7 +307,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 	public class GridOptionsBehavior { public bool Editable { get; set; } = true; public bool AutoPopulateColumns { get; set; } = true; public bool AutoExpandAllGroups { get; set; } }
 	public class GridOptionsCustomization { public bool AllowColumnMoving { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowGroup { get; set; } = true; }
 	public class GridOptionsDetail { public bool AllowZoomDetail { get; set; } = true; public bool ShowDetailTabs { get; set; } = true; public bool SmartDetailExpand { get; set; } = true; }
-	public class GridOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool UseIndicatorForSelection { get; set; } = true; }
+	public class GridOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool UseIndicatorForSelection { get; set; } = true; public bool MultiSelect { get; set; } }
+	public class RowStyleEventArgs : EventArgs
+	{
+		public RowStyleEventArgs(int pRowHandle) { RowHandle = pRowHandle; Appearance = new AppearanceObject(); }
+		public int RowHandle { get; private set; }
+		public AppearanceObject Appearance { get; private set; }
+	}
+	public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 	public class GridOptionsView
 	{
 		public bool ShowGroupPanel { get; set; } = true;
@@ -332,11 +354,34 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public event RowClickEventHandler RowClick;
 		public event EventHandler DoubleClick;
 		public event FocusedRowChangedEventHandler FocusedRowChanged;
+		/// <summary>Asked for each row as it is drawn; the colours set on e.Appearance colour the row.</summary>
+		public event RowStyleEventHandler RowStyle;
 
 		internal void ColumnsChanged() { if (null != _Grid && _Grid.MainView == this) _Grid.SyncColumns(); }
 		internal void RaiseRowClick(MouseEventArgs e, int pRow, int pClicks) { if (null != RowClick) RowClick(this, new RowClickEventArgs(e, pRow, pClicks)); }
 		internal void RaiseDoubleClick() { if (null != DoubleClick) DoubleClick(this, EventArgs.Empty); }
 		internal void RaiseFocusedRowChanged(int pPrev, int pNew) { if (null != FocusedRowChanged) FocusedRowChanged(this, new FocusedRowChangedEventArgs(pPrev, pNew)); }
+		internal void RaiseRowStyle(int pRow, DataGridViewCellStyle pStyle)
+		{
+			if (null == RowStyle) return;
+			RowStyleEventArgs e = new RowStyleEventArgs(pRow);
+			RowStyle(this, e);
+			if (e.Appearance.Options.UseBackColor) pStyle.BackColor = e.Appearance.BackColor;
+			if (e.Appearance.Options.UseForeColor) pStyle.ForeColor = e.Appearance.ForeColor;
+		}
+		/// <summary>Row handles of the selected rows, in display order.</summary>
+		public int[] GetSelectedRows()
+		{
+			List<int> rows = new List<int>();
+			if (null != _Grid) foreach (DataGridViewRow r in _Grid.SelectedRows) rows.Add(r.Index);
+			rows.Sort();
+			return rows.ToArray();
+		}
+		public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(Point pPoint)
+		{
+			int iRow = null == _Grid ? -1 : _Grid.HitTest(pPoint.X, pPoint.Y).RowIndex;
+			return new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo(iRow);
+		}
 
 		public int RowCount { get { return null == _Grid ? 0 : _Grid.Rows.Count; } }
 		public int FocusedRowHandle
@@ -361,6 +406,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-	// Imported by 004; no type of it is used.
-	internal static class NamespaceAnchor { }
+	public class GridHitInfo
+	{
+		internal GridHitInfo(int pRowHandle) { RowHandle = pRowHandle; }
+		public int RowHandle { get; private set; }
+		public bool InRow { get { return RowHandle >= 0; } }
+	}
 }

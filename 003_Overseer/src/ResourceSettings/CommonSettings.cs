@@ -60,6 +60,7 @@ namespace Overseer.ResourceSettings
                 else
                 {
                     lblPassword.Text = value;
+                    lblPassword.Visible = ddlPasswords.Visible = btnPasswordManager.Visible = true;
                 }
             }
         }
