@@ -18,7 +18,24 @@ namespace DevExpress.XtraEditors
 	public enum ImageLocation { Default, TopCenter, MiddleLeft, MiddleCenter, MiddleRight, BottomCenter }
 	public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
 
-	public class XtraForm : Form { }
+	/// <summary>
+	/// Mono scales a form for its font each time a designer (the form's own, then each derived class's)
+	/// sets AutoScaleDimensions, so the controls of an inherited form were scaled twice. This form keeps
+	/// the designers' values and scales once, when it loads, as WinForms does on Windows.
+	/// </summary>
+	public class XtraForm : Form
+	{
+		SizeF _AutoScaleDimensions;
+		AutoScaleMode _AutoScaleMode = AutoScaleMode.Inherit;
+		public new SizeF AutoScaleDimensions { get { return _AutoScaleDimensions; } set { _AutoScaleDimensions = value; } }
+		public new AutoScaleMode AutoScaleMode { get { return _AutoScaleMode; } set { _AutoScaleMode = value; } }
+		protected override void OnLoad(EventArgs e)
+		{
+			base.AutoScaleMode = _AutoScaleMode;
+			base.AutoScaleDimensions = _AutoScaleDimensions;
+			base.OnLoad(e);
+		}
+	}
 	public class XtraUserControl : UserControl { }
 
 	/// <summary>Shared helpers of the editors.</summary>
