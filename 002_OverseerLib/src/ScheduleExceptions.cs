@@ -22,6 +22,8 @@ namespace OverseerLib
             public DateTime Start { get; set; }
             public DateTime End { get; set; }
             public string Subject { get; set; }
+            public int Type { get; set; }
+            public string RecurrenceInfo { get; set; }
 
             public ScheduleException()
             {
@@ -39,6 +41,8 @@ namespace OverseerLib
             Appointments.Mappings.Start = "Start";
             Appointments.Mappings.End = "End";
             Appointments.Mappings.Subject = "Subject";
+            Appointments.Mappings.Type = "Type";
+            Appointments.Mappings.RecurrenceInfo = "RecurrenceInfo";
             Appointments.DataSource = _Exceptions;
         }
 
@@ -54,7 +58,7 @@ namespace OverseerLib
                 {
                     while (dr.Read())
                     {
-                        exceptions.Add(new ScheduleException() { iID = dr.GetInt32("iID"), Start = dr.GetDateTime("tStart"), End = dr.GetDateTime("tEnd"), Subject = dr.GetString("cSubject") });
+                        exceptions.Add(new ScheduleException() { iID = dr.GetInt32("iID"), Start = dr.GetDateTime("tStart"), End = dr.GetDateTime("tEnd"), Subject = dr.GetString("cSubject"), Type = dr.GetInt32("iType"), RecurrenceInfo = dr.GetString("mRecurrenceInfo") });
                     }
                 }
             }
@@ -73,15 +77,19 @@ namespace OverseerLib
                 cmd.AddParamWithValue("@iScheduleID", pScheduleID);
                 cmd.CommandText = "DELETE FROM ScheduleExceptions WHERE iScheduleID=@iScheduleID";
                 cmd.ExecuteNonQuery();
-                cmd.CommandText = "INSERT INTO ScheduleExceptions (iScheduleID, tStart, tEnd, cSubject) VALUES(@iScheduleID, @tStart, @tEnd, @cSubject)";
+                cmd.CommandText = "INSERT INTO ScheduleExceptions (iScheduleID, tStart, tEnd, cSubject, iType, mRecurrenceInfo) VALUES(@iScheduleID, @tStart, @tEnd, @cSubject, @iType, @mRecurrenceInfo)";
                 cmd.AddParamWithValue("@tStart", DateTime.MinValue);
                 cmd.AddParamWithValue("@tEnd", DateTime.MinValue);
                 cmd.AddParamWithValue("@cSubject", "");
+                cmd.AddParamWithValue("@iType", 0);
+                cmd.AddParamWithValue("@mRecurrenceInfo", DBNull.Value);
                 foreach (ScheduleException exception in _Exceptions)
                 {
                     cmd.SetParamValue("@tStart", exception.Start);
                     cmd.SetParamValue("@tEnd", exception.End);
                     cmd.SetParamValue("@cSubject", exception.Subject ?? "");
+                    cmd.SetParamValue("@iType", exception.Type);
+                    cmd.SetParamValue("@mRecurrenceInfo", (object)exception.RecurrenceInfo ?? DBNull.Value);
                     cmd.ExecuteNonQuery();
                 }
             }

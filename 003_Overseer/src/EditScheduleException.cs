@@ -1,6 +1,6 @@
 /*
  * Edits one schedule exception (a time when the schedule does not check): its description, start
- * and end and, for a repeating exception, how it repeats. OK writes the form into the
+ * and end and whether and how it repeats. OK writes the form into the
  * controller's copy of the appointment; the caller then applies it.
  */
 using System;
@@ -23,6 +23,7 @@ namespace Overseer
         private LabelControl labelControl3;
         private DateEdit dtEnd;
         private GroupBox gbRecurrence;
+        private CheckEdit chkRecurring;
         private ComboBoxEdit ddlRecurrenceType;
         private LabelControl labelControl4;
         private SpinEdit spnPeriodicity;
@@ -48,20 +49,18 @@ namespace Overseer
             dtStart.DateTime = _Controller.Start;
             dtEnd.DateTime = _Controller.End;
 
-            RecurrenceInfo recurrence = _Controller.RecurrenceInfo;
-            gbRecurrence.Visible = pReoccurring && null != recurrence;
-            if (null != recurrence)
+            RecurrenceInfo recurrence = _Controller.RecurrenceInfo ?? new RecurrenceInfo();
+            gbRecurrence.Visible = pReoccurring;
+            chkRecurring.Checked = _Controller.Recurring;
+            foreach (RecurrenceType type in Enum.GetValues(typeof(RecurrenceType)))
             {
-                foreach (RecurrenceType type in Enum.GetValues(typeof(RecurrenceType)))
-                {
-                    ddlRecurrenceType.Properties.Items.Add(new DropdownItem(type.ToString(), (int)type));
-                }
-                ddlRecurrenceType.SelectedIndex = (int)recurrence.Type;
-                spnPeriodicity.EditValue = (decimal)Math.Max(1, recurrence.Periodicity);
-                chkEndBy.Checked = RecurrenceRange.EndByDate == recurrence.Range;
-                dtEndBy.DateTime = recurrence.End < dtEndBy.MinDate ? _Controller.Start : recurrence.End;
+                ddlRecurrenceType.Properties.Items.Add(new DropdownItem(type.ToString(), (int)type));
             }
-            if (!gbRecurrence.Visible)
+            ddlRecurrenceType.SelectedIndex = (int)recurrence.Type;
+            spnPeriodicity.EditValue = (decimal)Math.Max(1, recurrence.Periodicity);
+            chkEndBy.Checked = RecurrenceRange.EndByDate == recurrence.Range;
+            dtEndBy.DateTime = recurrence.End < dtEndBy.MinDate ? _Controller.Start : recurrence.End;
+            if (!pReoccurring)
             {
                 ClientSize = new Size(ClientSize.Width, gbRecurrence.Top + 40);
                 btnOK.Top = btnCancel.Top = gbRecurrence.Top;
@@ -71,7 +70,8 @@ namespace Overseer
 
         private void RefreshButtons(object sender = null, EventArgs e = null)
         {
-            dtEndBy.Enabled = chkEndBy.Checked;
+            ddlRecurrenceType.Enabled = spnPeriodicity.Enabled = chkEndBy.Enabled = chkRecurring.Checked;
+            dtEndBy.Enabled = chkRecurring.Checked && chkEndBy.Checked;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -85,6 +85,10 @@ namespace Overseer
             _Controller.Start = dtStart.DateTime;
             _Controller.End = dtEnd.DateTime;
             if (gbRecurrence.Visible)
+            {
+                _Controller.Recurring = chkRecurring.Checked;
+            }
+            if (gbRecurrence.Visible && chkRecurring.Checked)
             {
                 RecurrenceInfo recurrence = _Controller.RecurrenceInfo;
                 recurrence.Type = (RecurrenceType)((DropdownItem)ddlRecurrenceType.SelectedItem).Value;
@@ -106,6 +110,7 @@ namespace Overseer
             this.labelControl3 = new LabelControl();
             this.dtEnd = new DateEdit();
             this.gbRecurrence = new GroupBox();
+            this.chkRecurring = new CheckEdit();
             this.ddlRecurrenceType = new ComboBoxEdit();
             this.labelControl4 = new LabelControl();
             this.spnPeriodicity = new SpinEdit();
@@ -157,6 +162,7 @@ namespace Overseer
             // 
             // gbRecurrence
             // 
+            this.gbRecurrence.Controls.Add(this.chkRecurring);
             this.gbRecurrence.Controls.Add(this.ddlRecurrenceType);
             this.gbRecurrence.Controls.Add(this.labelControl4);
             this.gbRecurrence.Controls.Add(this.spnPeriodicity);
@@ -164,14 +170,23 @@ namespace Overseer
             this.gbRecurrence.Controls.Add(this.dtEndBy);
             this.gbRecurrence.Location = new Point(12, 105);
             this.gbRecurrence.Name = "gbRecurrence";
-            this.gbRecurrence.Size = new Size(328, 80);
+            this.gbRecurrence.Size = new Size(328, 105);
             this.gbRecurrence.TabIndex = 3;
             this.gbRecurrence.TabStop = false;
             this.gbRecurrence.Text = "Repeat";
             // 
+            // chkRecurring
+            // 
+            this.chkRecurring.Location = new Point(10, 20);
+            this.chkRecurring.Name = "chkRecurring";
+            this.chkRecurring.Properties.Caption = "Recurring";
+            this.chkRecurring.Size = new Size(100, 19);
+            this.chkRecurring.TabIndex = 0;
+            this.chkRecurring.CheckedChanged += new EventHandler(this.RefreshButtons);
+            // 
             // ddlRecurrenceType
             // 
-            this.ddlRecurrenceType.Location = new Point(10, 20);
+            this.ddlRecurrenceType.Location = new Point(10, 45);
             this.ddlRecurrenceType.Name = "ddlRecurrenceType";
             this.ddlRecurrenceType.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.ddlRecurrenceType.Size = new Size(100, 20);
@@ -179,13 +194,13 @@ namespace Overseer
             // 
             // labelControl4
             // 
-            this.labelControl4.Location = new Point(120, 23);
+            this.labelControl4.Location = new Point(120, 48);
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Text = "every";
             // 
             // spnPeriodicity
             // 
-            this.spnPeriodicity.Location = new Point(160, 20);
+            this.spnPeriodicity.Location = new Point(160, 45);
             this.spnPeriodicity.Name = "spnPeriodicity";
             this.spnPeriodicity.Properties.IsFloatValue = false;
             this.spnPeriodicity.Properties.MaxValue = new decimal(new int[] { 999, 0, 0, 0 });
@@ -195,7 +210,7 @@ namespace Overseer
             // 
             // chkEndBy
             // 
-            this.chkEndBy.Location = new Point(10, 50);
+            this.chkEndBy.Location = new Point(10, 75);
             this.chkEndBy.Name = "chkEndBy";
             this.chkEndBy.Properties.Caption = "End by:";
             this.chkEndBy.Size = new Size(75, 19);
@@ -204,7 +219,7 @@ namespace Overseer
             // 
             // dtEndBy
             // 
-            this.dtEndBy.Location = new Point(90, 49);
+            this.dtEndBy.Location = new Point(90, 74);
             this.dtEndBy.Name = "dtEndBy";
             this.dtEndBy.Size = new Size(130, 20);
             this.dtEndBy.TabIndex = 3;
@@ -212,7 +227,7 @@ namespace Overseer
             // btnOK
             // 
             this.btnOK.Image = global::Overseer.Properties.Resources.ok_16;
-            this.btnOK.Location = new Point(99, 195);
+            this.btnOK.Location = new Point(99, 220);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new Size(75, 23);
             this.btnOK.TabIndex = 4;
@@ -223,7 +238,7 @@ namespace Overseer
             // 
             this.btnCancel.DialogResult = DialogResult.Cancel;
             this.btnCancel.Image = global::Overseer.Properties.Resources.cancel_16;
-            this.btnCancel.Location = new Point(180, 195);
+            this.btnCancel.Location = new Point(180, 220);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new Size(75, 23);
             this.btnCancel.TabIndex = 5;
@@ -233,7 +248,7 @@ namespace Overseer
             // 
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(354, 230);
+            this.ClientSize = new Size(354, 255);
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.txtSubject);
             this.Controls.Add(this.labelControl2);

@@ -814,7 +814,8 @@ namespace DevExpress.XtraScheduler
 	public class DateNavigator : MonthCalendar, ISupportInitialize
 	{
 		SchedulerControl _SchedulerControl;
-		public DateNavigator() { MaxSelectionCount = 1; }
+		/// <summary>Mono's calendar sizes its day cells by Font.Height and draws no day whose text is taller: at 8 points the text fits.</summary>
+		public DateNavigator() { MaxSelectionCount = 1; Font = new Font(Font.FontFamily, 8f); }
 		public DateTime? HotDate { get; set; }
 		public SchedulerControl SchedulerControl
 		{
@@ -858,6 +859,12 @@ namespace DevExpress.XtraScheduler.UI
 		public DateTime End { get { return EditedAppointmentCopy.End; } set { EditedAppointmentCopy.End = value; } }
 		public bool AllDay { get { return EditedAppointmentCopy.AllDay; } set { EditedAppointmentCopy.AllDay = value; } }
 		public RecurrenceInfo RecurrenceInfo { get { return EditedAppointmentCopy.RecurrenceInfo; } }
+		/// <summary>Whether the edited appointment repeats: setting it makes it a Pattern with a new rule, or Normal again.</summary>
+		public bool Recurring
+		{
+			get { return AppointmentType.Pattern == EditedAppointmentCopy.Type; }
+			set { if (value != Recurring) EditedAppointmentCopy.SetType(value ? AppointmentType.Pattern : AppointmentType.Normal, null); }
+		}
 		public void ApplyChanges()
 		{
 			bool bNew = IsNewAppointment;

@@ -6,6 +6,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
+using System.Reflection;
 
 namespace DevExpress.XtraScheduler
 {
@@ -63,6 +65,9 @@ namespace DevExpress.XtraScheduler
 		public string AllDay { get; set; }
 		public string ResourceId { get; set; }
 		public string Label { get; set; }
+		public string Type { get; set; }
+		/// <summary>A text property holding the rule as RecurrenceInfo.ToString() writes it.</summary>
+		public string RecurrenceInfo { get; set; }
 	}
 
 	public class AppointmentCustomFieldMapping
@@ -118,6 +123,19 @@ namespace DevExpress.XtraScheduler
 		public int Periodicity { get; set; } = 1;
 		public WeekDays WeekDays { get; set; } = WeekDays.Monday;
 		internal RecurrenceInfo Clone() { return (RecurrenceInfo)MemberwiseClone(); }
+		/// <summary>"Name=value;..." of the fields above; Parse reads it back (null for an empty text).</summary>
+		public override string ToString() { return string.Join(";", Array.ConvertAll(GetType().GetProperties(), p => p.Name + "=" + Convert.ToString(p.GetValue(this), CultureInfo.InvariantCulture))); }
+		internal static RecurrenceInfo Parse(string pText)
+		{
+			if (string.IsNullOrEmpty(pText)) return null;
+			RecurrenceInfo r = new RecurrenceInfo();
+			foreach (string[] f in Array.ConvertAll(pText.Split(';'), f => f.Split(new[] { '=' }, 2)))
+			{
+				PropertyInfo p = typeof(RecurrenceInfo).GetProperty(f[0]);
+				if (null != p && 2 == f.Length) p.SetValue(r, p.PropertyType.IsEnum ? Enum.Parse(p.PropertyType, f[1]) : Convert.ChangeType(f[1], p.PropertyType, CultureInfo.InvariantCulture));
+			}
+			return r;
+		}
 
 		/// <summary>Starts of the occurrences that overlap [pFrom, pTo).</summary>
 		internal IEnumerable<DateTime> GetStarts(DateTime pFrom, DateTime pTo, TimeSpan pDuration)
@@ -159,7 +177,7 @@ namespace DevExpress.XtraScheduler
 		internal object _Source;
 		internal Appointment _Pattern;
 		readonly CustomFieldCollection _CustomFields;
-		readonly AppointmentType _Type;
+		AppointmentType _Type;
 		RecurrenceInfo _RecurrenceInfo;
 		DateTime _Start, _End;
 		string _Subject = "", _Description = "";
@@ -214,8 +232,9 @@ namespace DevExpress.XtraScheduler
 			BeginUpdate();
 			EndUpdate();
 		}
-		internal void Load(DateTime pStart, DateTime pEnd, string pSubject, string pDescription, bool pAllDay, int pLabel, object pResource, object pId)
+		internal void Load(DateTime pStart, DateTime pEnd, string pSubject, string pDescription, bool pAllDay, int pLabel, object pResource, object pId, AppointmentType pType, RecurrenceInfo pRecurrence)
 		{
+			_Type = pType; _RecurrenceInfo = AppointmentType.Pattern == pType ? pRecurrence ?? new RecurrenceInfo { Start = pStart, End = pStart.AddYears(1) } : null;
 			_Start = pStart; _End = pEnd < pStart ? pStart : pEnd; _Subject = pSubject ?? ""; _Description = pDescription ?? "";
 			_AllDay = pAllDay; _LabelId = pLabel; _ResourceId = pResource; _Id = pId; _Occurrences = null;
 		}
@@ -233,7 +252,17 @@ namespace DevExpress.XtraScheduler
 			Start = pOther._Start; End = pOther._End; Subject = pOther._Subject; Description = pOther._Description;
 			AllDay = pOther._AllDay; LabelId = pOther._LabelId; ResourceId = pOther._ResourceId;
 			foreach (string n in pOther._CustomFields.Names) _CustomFields[n] = pOther._CustomFields[n];
-			if (null != pOther._RecurrenceInfo) { _RecurrenceInfo = pOther._RecurrenceInfo.Clone(); FieldChanged("RecurrenceInfo"); }
+			if (_Type != pOther._Type || null != pOther._RecurrenceInfo) SetType(pOther._Type, null == pOther._RecurrenceInfo ? null : pOther._RecurrenceInfo.Clone());
+			EndUpdate();
+		}
+		/// <summary>Makes the appointment a Pattern repeating by pRecurrence (a new rule when null), or of another type without a rule.</summary>
+		internal void SetType(AppointmentType pType, RecurrenceInfo pRecurrence)
+		{
+			BeginUpdate();
+			_Type = pType;
+			_RecurrenceInfo = AppointmentType.Pattern != pType ? null : pRecurrence ?? new RecurrenceInfo { Start = _Start, End = _Start.AddYears(1) };
+			FieldChanged("Type");
+			FieldChanged("RecurrenceInfo");
 			EndUpdate();
 		}
 		/// <summary>What to show in [pFrom, pTo): this appointment, or the occurrences of a pattern.</summary>
@@ -247,7 +276,7 @@ namespace DevExpress.XtraScheduler
 				if (!_Occurrences.TryGetValue(s, out o))
 				{
 					o = new Appointment(AppointmentType.Occurrence, s, s + Duration) { _Pattern = this };
-					o.Load(s, s + Duration, _Subject, _Description, _AllDay, _LabelId, _ResourceId, _Id);
+					o.Load(s, s + Duration, _Subject, _Description, _AllDay, _LabelId, _ResourceId, _Id, AppointmentType.Occurrence, null);
 					_Occurrences[s] = o;
 				}
 				yield return o;
@@ -331,8 +360,10 @@ namespace DevExpress.XtraScheduler
 				Appointment a;
 				if (!old.TryGetValue(o, out a)) a = new Appointment(AppointmentType.Normal) { _Source = o };
 				a._Storage = _Storage;
+				object type = Read(o, _Mappings.Type);
 				a.Load(ToDate(Read(o, _Mappings.Start)), ToDate(Read(o, _Mappings.End)), Convert.ToString(Read(o, _Mappings.Subject)), Convert.ToString(Read(o, _Mappings.Description)),
-					Convert.ToBoolean(Read(o, _Mappings.AllDay) ?? false), Convert.ToInt32(Read(o, _Mappings.Label) ?? 0), Read(o, _Mappings.ResourceId), Read(o, _Mappings.AppointmentId));
+					Convert.ToBoolean(Read(o, _Mappings.AllDay) ?? false), Convert.ToInt32(Read(o, _Mappings.Label) ?? 0), Read(o, _Mappings.ResourceId), Read(o, _Mappings.AppointmentId),
+					null == type ? a.Type : (AppointmentType)Convert.ToInt32(type), string.IsNullOrEmpty(_Mappings.RecurrenceInfo) ? a.RecurrenceInfo : RecurrenceInfo.Parse(Convert.ToString(Read(o, _Mappings.RecurrenceInfo))));
 				foreach (AppointmentCustomFieldMapping m in _CustomFieldMappings) a.CustomFields.Load(m.Name, Read(o, m.Member));
 				_List.Add(a);
 			}
@@ -363,6 +394,8 @@ namespace DevExpress.XtraScheduler
 			if (has("AllDay")) Store(o, _Mappings.AllDay, pAppointment.AllDay);
 			if (has("Label")) Store(o, _Mappings.Label, pAppointment.LabelId);
 			if (has("ResourceId")) Store(o, _Mappings.ResourceId, pAppointment.ResourceId);
+			if (has("Type")) Store(o, _Mappings.Type, pAppointment.Type);
+			if (has("RecurrenceInfo")) Store(o, _Mappings.RecurrenceInfo, null == pAppointment.RecurrenceInfo ? null : pAppointment.RecurrenceInfo.ToString());
 			foreach (AppointmentCustomFieldMapping m in _CustomFieldMappings) if (has(m.Name)) Store(o, m.Member, pAppointment.CustomFields[m.Name]);
 		}
 		static void Store(object pSource, string pMember, object pValue)

@@ -87,8 +87,9 @@ namespace Overseer.Tests.OverseerLibTests
 		public void ScheduleWithExceptionAndCustomText_SaveLoadDelete()
 		{
 			Schedule schedule = new Schedule() { Name = "Office hours", CheckEveryVal = 60, NotifyAfter = Schedule.NotifyAfterSetting.After, NotifyAfterVal = -3, StopNotifying = Schedule.StopNotifyingSetting.Notifications, NotifyMaxVal = -5, NotifyRecovery = false };
-			DevExpress.XtraScheduler.Appointment maintenance = schedule.Exceptions.Appointments.CreateAppointment(DevExpress.XtraScheduler.AppointmentType.Normal, new DateTime(2030, 1, 5, 22, 0, 0), new DateTime(2030, 1, 6, 2, 0, 0));
+			DevExpress.XtraScheduler.Appointment maintenance = schedule.Exceptions.Appointments.CreateAppointment(DevExpress.XtraScheduler.AppointmentType.Pattern, new DateTime(2030, 1, 5, 22, 0, 0), new DateTime(2030, 1, 6, 2, 0, 0));
 			maintenance.Subject = "Maintenance";
+			maintenance.RecurrenceInfo.Periodicity = 7;
 			schedule.Exceptions.Appointments.Add(maintenance);
 			schedule.Save();
 			Schedule loaded = Schedule.GetByID(schedule.ID);
@@ -100,6 +101,8 @@ namespace Overseer.Tests.OverseerLibTests
 			Assert.Equal(1, loaded.Exceptions.Appointments.Count);
 			Assert.Equal("Maintenance", loaded.Exceptions.Appointments[0].Subject);
 			Assert.Equal(new DateTime(2030, 1, 6, 2, 0, 0), loaded.Exceptions.Appointments[0].End);
+			Assert.Single(loaded.Exceptions.GetAppointments(new DateTime(2030, 1, 13, 1, 0, 0), new DateTime(2030, 1, 13, 1, 0, 1)));
+			Assert.Empty(loaded.Exceptions.GetAppointments(new DateTime(2030, 1, 9, 1, 0, 0), new DateTime(2030, 1, 9, 1, 0, 1)));
 			loaded.Exceptions.Appointments[0].Delete();
 			loaded.Save();
 			Assert.Equal(0, Schedule.GetByID(schedule.ID).Exceptions.Appointments.Count);
