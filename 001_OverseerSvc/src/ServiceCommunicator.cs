@@ -299,7 +299,7 @@ namespace OverseerSvc
                 wNetImpersonator.Lock();
 
                 OverseerLog.Write("ServiceCommunicator.GetEventLogSources() - opening registry");
-                using (RegistryKey registryKey2 = pMachineName.Trim().Length > 0 ? RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, pMachineName.Trim()) : Registry.LocalMachine)
+                using (RegistryKey registryKey2 = !wNetImpersonator.IsLocal ? RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, pMachineName.Trim()) : Registry.LocalMachine)
                 {
                     OverseerLog.Write("ServiceCommunicator.GetEventLogSources() - opening subkey");
                     using (RegistryKey registryKey3 = registryKey2.OpenSubKey(String.Format(@"SYSTEM\CurrentControlSet\Services\EventLog\{0}", pEventLog), false))

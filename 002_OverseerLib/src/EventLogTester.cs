@@ -288,6 +288,18 @@ namespace OverseerLib
                 Result.State = ResourceState.Failure;
                 Result.strError = ex.Message;
             }
+            if (DateTime.MinValue == Result.Check)
+            {
+                Result.Check = DateTime.Now;
+            }
+            if (!bInteractive && ResourceState.Failure == Result.State)
+            {
+                RecordCheck(Result);
+            }
+            else if (!bInteractive)
+            {
+                RecordRecovery(_Resource.GetCurrentIncident(), Result);
+            }
             return Result;
         }
 
@@ -361,6 +373,12 @@ namespace OverseerLib
 
         protected override void SendNotification(NotificationSender pSender, ResourceCheckResult pResult, DateTime pNotifyTime)
         {
+            if (null == _CurrentEventLogRecord && null == _CurrentEventLogEntry)
+            {
+                // the log could not be read, or can again: the resource's failure or recovery text
+                base.SendNotification(pSender, pResult, pNotifyTime);
+                return;
+            }
             ParameterTextFormatter ptf = new ParameterTextFormatter();
             CustomText ct = CustomText.GetByID(_ResourceEventLog.CustomTextID);
             pSender.NotificationSubject = ptf.FormatValue(ct.EventLogSubject, GetPTELP(pResult, _CurrentIncident));

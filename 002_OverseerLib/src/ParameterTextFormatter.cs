@@ -48,7 +48,7 @@ namespace OverseerLib
         {
             if (pEscape)
             {
-                return pValue.Replace("\"","\\\"");
+                return (pValue ?? "").Replace("\"","\\\"");
             }
             else
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Net.NetworkInformation;
+using System.Threading;
 
 namespace OverseerLib
 {
@@ -9,6 +10,42 @@ namespace OverseerLib
         private ResourcePing _ResourcePing { get { return (ResourcePing)_Resource; } }
 
         public PingTester(ResourcePing pResource) : base(pResource) { }
+
+        private const int PING_TIMEOUT = 4000;
+
+        /// <summary>
+        /// Sends one ping that ends within PING_TIMEOUT. Under Mono as root the raw-socket receive
+        /// restarts its full timeout whenever a runtime signal interrupts it, so the ping runs on a
+        /// thread of its own that is aborted once the timeout has passed.
+        /// </summary>
+        private static PingReply Send(Ping pPing, string pHost)
+        {
+            PingReply reply = null;
+            Exception error = null;
+            Thread attempt = new Thread(() =>
+            {
+                try
+                {
+                    reply = pPing.Send(pHost, PING_TIMEOUT);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            attempt.IsBackground = true;
+            attempt.Start();
+            if (!attempt.Join(PING_TIMEOUT))
+            {
+                attempt.Abort();
+                throw new TimeoutException(IPStatus.TimedOut.ToString());
+            }
+            if (null != error)
+            {
+                throw error;
+            }
+            return reply;
+        }
 
         #region Protected Methods
 
@@ -30,7 +67,7 @@ namespace OverseerLib
                     {
                         try
                         {
-                            PingReply reply = ping.Send(_ResourcePing.Host);
+                            PingReply reply = Send(ping, _ResourcePing.Host);
                             if (IPStatus.Success == reply.Status)
                             {
                                 OverseerLog.Write("{0} Ping Success - {1}ms", _ResourcePing.Host, reply.RoundtripTime);

@@ -38,7 +38,7 @@ namespace OverseerLib
             return result;
         }
 
-        private void RecordCheck(ResourceCheckResult pResult)
+        protected void RecordCheck(ResourceCheckResult pResult)
         {
             UpdateLastCheckInResourcesTable(pResult);
             Incident incident = _Resource.GetCurrentIncident();
@@ -65,19 +65,28 @@ namespace OverseerLib
             else
             {
                 WriteToCheckLog(null == incident ? 0 : incident.ID, pResult);
-                ParameterTextParameters parameters = new ParameterTextParameters(_Resource, this, pResult, incident);
-                if (null != incident)
-                {
-                    CloseIncident(incident, pResult.Check);
-                    ExecuteActions(ActionTriggerType.Recovery, pResult, incident, parameters);
-                    if (NotificationsAllowed() && RecoveryNotificationDue(incident))
-                    {
-                        SendNotifications(incident, pResult);
-                    }
-                }
-                ExecuteActions(ActionTriggerType.EveryCheck, pResult, incident, parameters);
+                RecordRecovery(incident, pResult);
+                ExecuteActions(ActionTriggerType.EveryCheck, pResult, incident, new ParameterTextParameters(_Resource, this, pResult, incident));
             }
             _Resource.SetLastCheckAndState(pResult);
+        }
+
+        /// <summary>
+        /// Closes pIncident, the failure that a successful check ends, with its Recovery actions and
+        /// notifications; nothing when no incident is open.
+        /// </summary>
+        protected void RecordRecovery(Incident pIncident, ResourceCheckResult pResult)
+        {
+            if (null == pIncident)
+            {
+                return;
+            }
+            CloseIncident(pIncident, pResult.Check);
+            ExecuteActions(ActionTriggerType.Recovery, pResult, pIncident, new ParameterTextParameters(_Resource, this, pResult, pIncident));
+            if (NotificationsAllowed() && RecoveryNotificationDue(pIncident))
+            {
+                SendNotifications(pIncident, pResult);
+            }
         }
 
         #region Notification rules

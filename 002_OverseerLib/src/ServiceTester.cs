@@ -76,7 +76,6 @@ namespace OverseerLib
                         OverseerLog.Write("Restarting service {0} on {1}", _ResourceService.ServiceName, MachineName);
                         sc.Start();
                         sc.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
-                        status = sc.Status;
                     }
                     bool bFail = ResourceService.FailType.eIsRunning == _ResourceService.FailIf ? bRunning : !bRunning;
                     ret.State = bFail ? ResourceState.Failure : ResourceState.Success;

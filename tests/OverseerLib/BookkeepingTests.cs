@@ -97,7 +97,7 @@ namespace Overseer.Tests.OverseerLibTests
 		}
 
 		[Fact]
-		public void ScheduledFailure_OpensAnIncident_LogsAndMailsOnce_RecoveryClosesIt()
+		public void ScheduledFailure_OpensAnIncident_LogsAndMailsOnce_RecoveryClosesIt_AndRunsItsAction()
 		{
 			using (SmtpSink smtp = new SmtpSink())
 			{
@@ -113,8 +113,11 @@ namespace Overseer.Tests.OverseerLibTests
 				group.NotificationIDs.Add(mail.ID);
 				group.Save();
 
+				OverseerAction touch = new OverseerAction() { Name = "Mark", Program = "/usr/bin/touch", Parameters = Path.Combine(_Fixture.DataFolder, "marker_%ID%") };
+				touch.Save();
 				int iPort = OverseerFixture.FreePort();
 				ResourceTCPSocket socket = new ResourceTCPSocket() { Name = "Intranet web", Host = "127.0.0.1", Port = iPort, NotificationGroupID = group.ID };
+				socket.ResourceActions.Add(new ResourceAction() { ActionID = touch.ID, Trigger = ActionTriggerType.Recovery });
 				socket.Save();
 				Thread.Sleep(500); // a new resource's old history is cleared in the background
 				Resource resource = Resource.GetByID(socket.ID);
@@ -145,6 +148,8 @@ namespace Overseer.Tests.OverseerLibTests
 				Assert.Equal(2, smtp.Messages.Count);
 				Assert.Contains("Intranet web has recovered", smtp.Messages[1]);
 				Assert.Equal((int)ResourceState.Success, Count("SELECT iLastState FROM Resources WHERE iID=@iID", resource.ID));
+				Assert.True(File.Exists(Path.Combine(_Fixture.DataFolder, "marker_" + resource.ID)));
+				Assert.Equal(1, Count("SELECT COUNT(*) FROM ActionLog WHERE bSuccess=1 AND iResourceID=@iID", resource.ID));
 				resource.Delete();
 			}
 		}

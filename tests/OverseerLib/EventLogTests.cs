@@ -53,5 +53,34 @@ namespace Overseer.Tests.OverseerLibTests
 			}
 			resource.Delete();
 		}
+
+		[Fact]
+		public void UnreadableLog_IsBookedAsAFailure_UntilItCanBeReadAgain()
+		{
+			string strLog = "L" + Guid.NewGuid().ToString("N").Substring(0, 7); // only 8 characters of a log's name count
+			ResourceEventLog log = new ResourceEventLog() { Name = "Missing log", LogName = strLog };
+			log.Save();
+			Thread.Sleep(500); // a new resource's old history is cleared in the background
+			Assert.Equal(ResourceState.Success, Resource.GetByID(log.ID).GetTester().Test(false).State); // first check only records its time
+
+			Resource resource = Resource.GetByID(log.ID);
+			ResourceCheckResult failed = resource.GetTester().Test(false);
+			Assert.Equal(ResourceState.Failure, failed.State);
+			Assert.Contains("could not be found", failed.strError);
+			resource = Resource.GetByID(log.ID);
+			Assert.InRange(resource.LastCheck, failed.Check.AddSeconds(-1), failed.Check); // checked again after "check every", not at once
+			Assert.Equal(ResourceState.Failure, resource.LastState);
+			Incident incident = resource.GetCurrentIncident();
+			Assert.NotNull(incident);
+
+			EventLog.CreateEventSource("Source" + strLog, strLog);
+			ResourceCheckResult shown = resource.GetTester().Test(true);
+			Assert.Equal("No matching events found", shown.strInteractiveText);
+			Assert.NotEqual(DateTime.MinValue, shown.Check);
+			Assert.Equal(ResourceState.Success, resource.GetTester().Test(false).State);
+			Assert.Null(resource.GetCurrentIncident());
+			resource.Delete();
+			EventLog.Delete(strLog);
+		}
 	}
 }

@@ -46,6 +46,15 @@ namespace Overseer.Tests.OverseerSvcTests
 		}
 
 		[Fact]
+		public void EventLogSources_OfThisMachineByName_AreReadFromItsRegistry()
+		{
+			using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\EventLog\Backups\NightlyBackup"))
+			{
+			}
+			Assert.Contains("nightlybackup", new ServiceCommunicator().GetEventLogSources("localhost", 0, "Backups"));
+		}
+
+		[Fact]
 		public void Monitor_ChecksWhenCheckEveryHasPassed_NotBefore_NorInsideAnException()
 		{
 			DateTime dtNow = DateTime.Today.AddHours(12);
