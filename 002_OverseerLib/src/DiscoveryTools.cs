@@ -29,6 +29,7 @@ namespace OverseerLib
                     foreach (SearchResult result in results)
                     {
                         HostForDiscovery host = new HostForDiscovery((string)result.Properties["name"][0]);
+                        host.Selected = false;      // the user picks the directory's computers on the host-selection page
                         // CN=PC1,OU=Sales,OU=Staff,DC=example,DC=com gives "Staff/Sales"
                         List<string> ous = new List<string>();
                         foreach (string part in ((string)result.Properties["distinguishedName"][0]).Split(','))
@@ -126,6 +127,7 @@ namespace OverseerLib
         public HostForDiscovery(string pHostName)
         {
             HostName = pHostName;
+            Selected = true;
             OrganizationalUnit = "";
         }
     }
