@@ -51,6 +51,11 @@ namespace OverseerLib
             ID = CoreSave("Incidents", "iID", ID);
         }
 
+        public static Incident GetByID(int pID)
+        {
+            return GetByIDCore<Incident>(DB, "Incidents", pID);
+        }
+
         /// <summary>
         /// The resource's open incident, or null.
         /// </summary>

@@ -1,15 +1,18 @@
 /*
  * The History page of the resource editor: the incidents, checks and notifications of one
  * resource (from OverseerLib.ResourceHistory) between two dates, today by default. Changing a
- * date and pressing Refresh reloads the three lists.
+ * date and pressing Refresh reloads the three lists. Below the incidents, the chosen incident
+ * is given a reason (Manage > Incident Reasons) and details, saved with the incident.
  */
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
+using PelviTra;
 
 namespace Overseer
 {
@@ -27,6 +30,12 @@ namespace Overseer
         private GridControl grdIncidents;
         private GridControl grdChecks;
         private GridControl grdNotifications;
+        private PanelControl pnlIncident;
+        private LabelControl lblReason;
+        private ComboBoxEdit ddlReason;
+        private LabelControl lblDetails;
+        private TextEdit txtDetails;
+        private SimpleButton btnSaveIncident;
 
         private OverseerLib.ResourceHistory _History = null;
 
@@ -38,6 +47,12 @@ namespace Overseer
         public void Init(int pResourceID)
         {
             _History = new OverseerLib.ResourceHistory(pResourceID);
+            ddlReason.Properties.Items.Clear();
+            ddlReason.Properties.Items.Add(new DropdownItem("", 0));
+            foreach (OverseerLib.IncidentReason ir in OverseerLib.List_IncidentReasons.GetList())
+            {
+                ddlReason.Properties.Items.Add(new DropdownItem(ir.Name, ir.ID));
+            }
             dtStart.DateTime = _History.Start.Date;
             dtEnd.DateTime = _History.End.Date;
             RefreshData();
@@ -48,6 +63,41 @@ namespace Overseer
             grdIncidents.DataSource = _History.Incidents;
             grdChecks.DataSource = _History.CheckLogs;
             grdNotifications.DataSource = _History.NotificationLogs;
+            ShowIncident();
+        }
+
+        private OverseerLib.IncidentEntry FocusedIncident
+        {
+            get { return (OverseerLib.IncidentEntry)((GridView)grdIncidents.MainView).GetFocusedRow(); }
+        }
+
+        private void ShowIncident()
+        {
+            pnlIncident.Enabled = null != FocusedIncident;
+            if (pnlIncident.Enabled)
+            {
+                OverseerLib.Incident incident = OverseerLib.Incident.GetByID(FocusedIncident.ID);
+                DXPropertyExchange.DX_IntDropdown(false, ddlReason, "ReasonID", incident);
+                DXPropertyExchange.DX_StringTextEdit(false, txtDetails, "Details", incident);
+            }
+        }
+
+        private void gvIncidents_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        {
+            ShowIncident();
+        }
+
+        private void btnSaveIncident_Click(object sender, EventArgs e)
+        {
+            if (null != FocusedIncident)
+            {
+                OverseerLib.Incident incident = OverseerLib.Incident.GetByID(FocusedIncident.ID);
+                DXPropertyExchange.DX_IntDropdown(true, ddlReason, "ReasonID", incident);
+                DXPropertyExchange.DX_StringTextEdit(true, txtDetails, "Details", incident);
+                incident.Save();
+                _History.ResetAll();
+                RefreshData();
+            }
         }
 
         private void btnRefresh_Click(object sender, EventArgs e)
@@ -90,6 +140,12 @@ namespace Overseer
             this.pgIncidents = new XtraTabPage();
             this.pgChecks = new XtraTabPage();
             this.pgNotifications = new XtraTabPage();
+            this.pnlIncident = new PanelControl();
+            this.lblReason = new LabelControl();
+            this.ddlReason = new ComboBoxEdit();
+            this.lblDetails = new LabelControl();
+            this.txtDetails = new TextEdit();
+            this.btnSaveIncident = new SimpleButton();
             this.SuspendLayout();
             // 
             // labelControl1
@@ -145,6 +201,43 @@ namespace Overseer
             this.pgNotifications.Name = "pgNotifications";
             this.pgNotifications.Text = "Notification Log";
             this.grdIncidents = NewGrid(this.pgIncidents, "grdIncidents", "Start", "End", "Reason", "Details");
+            ((GridView)this.grdIncidents.MainView).FocusedRowChanged += new FocusedRowChangedEventHandler(this.gvIncidents_FocusedRowChanged);
+            // 
+            // pnlIncident: the focused incident's reason and details
+            // 
+            this.lblReason.Location = new Point(3, 6);
+            this.lblReason.Name = "lblReason";
+            this.lblReason.Text = "Reason:";
+            this.ddlReason.Location = new Point(55, 3);
+            this.ddlReason.Name = "ddlReason";
+            this.ddlReason.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.ddlReason.Size = new Size(220, 20);
+            this.ddlReason.TabIndex = 0;
+            this.lblDetails.Location = new Point(3, 32);
+            this.lblDetails.Name = "lblDetails";
+            this.lblDetails.Text = "Details:";
+            this.txtDetails.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.txtDetails.Location = new Point(55, 29);
+            this.txtDetails.Name = "txtDetails";
+            this.txtDetails.Size = new Size(254, 20);
+            this.txtDetails.TabIndex = 1;
+            this.btnSaveIncident.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnSaveIncident.Location = new Point(315, 27);
+            this.btnSaveIncident.Name = "btnSaveIncident";
+            this.btnSaveIncident.Size = new Size(75, 23);
+            this.btnSaveIncident.TabIndex = 2;
+            this.btnSaveIncident.Text = "Apply";
+            this.btnSaveIncident.Click += new EventHandler(this.btnSaveIncident_Click);
+            this.pnlIncident.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.pnlIncident.Dock = DockStyle.Bottom;
+            this.pnlIncident.Name = "pnlIncident";
+            this.pnlIncident.Size = new Size(393, 54);
+            this.pnlIncident.Controls.Add(this.lblReason);
+            this.pnlIncident.Controls.Add(this.ddlReason);
+            this.pnlIncident.Controls.Add(this.lblDetails);
+            this.pnlIncident.Controls.Add(this.txtDetails);
+            this.pnlIncident.Controls.Add(this.btnSaveIncident);
+            this.pgIncidents.Controls.Add(this.pnlIncident);
             this.grdChecks = NewGrid(this.pgChecks, "grdChecks", "Checked", "Result", "Data", "Error");
             this.grdNotifications = NewGrid(this.pgNotifications, "grdNotifications", "Notification", "Sent", "Success", "Error");
             // 

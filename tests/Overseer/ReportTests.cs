@@ -1,9 +1,14 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using NorroVio;
 using OverseerLib;
 using OverseerLib.Reports;
 using Overseer.Tests.OverseerLibTests;
+using PelviTra;
 using Xunit;
 
 namespace Overseer.Tests.OverseerTests
@@ -121,6 +126,41 @@ namespace Overseer.Tests.OverseerTests
 
 			ds.FillResource(iHttpID, "intranet", d0, d0.AddDays(10));
 			Assert.Equal(2, ds.Rows.Count);
+		}
+
+		[Fact]
+		public void HistoryTab_GivesTheChosenIncidentAReasonAndDetails_WhichTheIncidentReportShows()
+		{
+			DateTime d0 = DateTime.Today;
+			int iPingID = InsertResource(NewGroup(), ResourceType.Ping, "gateway");
+			AddIncident(iPingID, d0.AddHours(1), d0.AddHours(2));
+			AddIncident(iPingID, d0.AddHours(3), DateTime.MinValue);
+			IncidentReason reason = new IncidentReason(null) { Name = "Power cut " + Guid.NewGuid() };
+			reason.Save();
+
+			using (Form form = new Form())
+			{
+				Overseer.ResourceHistory history = new Overseer.ResourceHistory();
+				form.Controls.Add(history);
+				form.Show();
+				history.Init(iPingID);
+				GridView gvIncidents = (GridView)((GridControl)history.Controls.Find("grdIncidents", true)[0]).MainView;
+				ComboBoxEdit ddlReason = (ComboBoxEdit)history.Controls.Find("ddlReason", true)[0];
+				TextEdit txtDetails = (TextEdit)history.Controls.Find("txtDetails", true)[0];
+				gvIncidents.FocusedRowHandle = 1;
+				ddlReason.SelectedIndex = ddlReason.Properties.Items.IndexOf(new DropdownItem("", reason.ID));
+				txtDetails.Text = "UPS in rack 2 failed";
+				((SimpleButton)history.Controls.Find("btnSaveIncident", true)[0]).PerformClick();
+
+				Assert.Equal(reason.Name, ((IncidentEntry)gvIncidents.GetRow(1)).Reason);
+				gvIncidents.FocusedRowHandle = 0;
+				Assert.Equal(new object[] { "", "" }, new object[] { ddlReason.Text, txtDetails.Text });
+			}
+
+			ReportDS.ResourceIncidentsDS ds = new ReportDS.ResourceIncidentsDS();
+			ds.FillResource(iPingID, "gateway", d0, d0.AddDays(1));
+			Assert.Equal(new object[] { "", "" }, new object[] { ds.Rows[0]["Reason"], ds.Rows[0]["Details"] });
+			Assert.Equal(new object[] { reason.Name, "UPS in rack 2 failed", DBNull.Value }, new object[] { ds.Rows[1]["Reason"], ds.Rows[1]["Details"], ds.Rows[1]["End"] });
 		}
 
 		[Fact]
