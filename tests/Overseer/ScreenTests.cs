@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using OverseerLib;
@@ -112,6 +113,21 @@ namespace Overseer.Tests.OverseerTests
 			Assert.Equal("ftp://127.0.0.1/incoming/", ftp.URL);
 			Assert.Equal(12, ftp.FileCount);
 			Assert.Equal(ResourceFTP.FailType.FileCountGreaterThan, ftp.FailIf);
+		}
+
+		[Fact]
+		public void DiscoveryWizard_TypedComputersSkipTheHostSelection_AndAreAllSelected()
+		{
+			using (DiscoveryWizard form = new DiscoveryWizard())
+			{
+				DevExpress.XtraWizard.WizardControl wizard = Find<DevExpress.XtraWizard.WizardControl>(form, "wizardDiscovery");
+				wizard.SetNextPage();
+				Find<MemoEdit>(form, "txtManualComputerList").Text = "127.0.0.1\r\nlocalhost";
+				wizard.SetNextPage();
+				Assert.Equal("pgResourceTypes", wizard.SelectedPage.Name);
+				DiscoveryHostList hosts = (DiscoveryHostList)typeof(DiscoveryWizard).GetField("_Hosts", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+				Assert.Equal(new string[] { "127.0.0.1", "localhost" }, hosts.FindAll(h => h.Selected).ConvertAll(h => h.HostName).ToArray());
+			}
 		}
 
 		[Fact]
