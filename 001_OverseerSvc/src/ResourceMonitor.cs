@@ -4,7 +4,8 @@
  * exceptions, and its "check every" seconds passed since its last check - on a worker thread of
  * its own (the tester keeps the books). A stop ends the loop and aborts the checks still running.
  * Nothing is monitored while the licence does not cover it: an expired trial, more resources than
- * licensed, or a SQL Server database without the SQL add-on.
+ * licensed, or a SQL Server database without the SQL add-on. At its start and then once a day it
+ * deletes the check log older than the option "Check History Days" (LOG_RETENTION_DAYS).
  */
 using System;
 using System.Collections.Generic;
@@ -20,6 +21,7 @@ namespace OverseerSvc
         private readonly Dictionary<int, Thread> _Checks = new Dictionary<int, Thread>();
         private Thread _Thread = null;
         private string _strNotLicensed = null;
+        private DateTime _LastPurge = DateTime.MinValue;
 
         public void Start()
         {
@@ -53,6 +55,11 @@ namespace OverseerSvc
             {
                 try
                 {
+                    if (DateTime.Now.Subtract(_LastPurge).TotalDays >= 1)
+                    {
+                        _LastPurge = DateTime.Now;
+                        PurgeCheckLog(_LastPurge);
+                    }
                     CheckDueResources(DateTime.Now);
                 }
                 catch (Exception l_e)
@@ -113,6 +120,27 @@ namespace OverseerSvc
                     _Checks.Remove(resource.ID);
                 }
             }
+        }
+
+        /// <summary>
+        /// Deletes the check log older than LOG_RETENTION_DAYS days before pNow (none while it is 0).
+        /// </summary>
+        public static void PurgeCheckLog(DateTime pNow)
+        {
+            OverseerApp app = OverseerApp.GetInstance(null);
+            int iDays = app.Settings.GetSettingInt("LOG_RETENTION_DAYS");
+            if (iDays <= 0)
+            {
+                return;
+            }
+            using (DALConnection conn = app.db.ConnectDB())
+            using (DALCommand cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM CheckLog WHERE tChecked < @tOldest";
+                cmd.AddParamWithValue("@tOldest", pNow.AddDays(-iDays));
+                cmd.ExecuteNonQuery();
+            }
+            OverseerLog.Write("Check log older than {0} days deleted", iDays);
         }
 
         private bool MonitoringLicensed()

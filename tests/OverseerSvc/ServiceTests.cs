@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Runtime.Remoting.Channels;
 using DevExpress.XtraScheduler;
+using NorroVio;
 using OverseerLib;
 using OverseerSvc;
 using Overseer.Tests.OverseerLibTests;
@@ -74,6 +75,39 @@ namespace Overseer.Tests.OverseerSvcTests
 			Assert.False(ResourceMonitor.IsDue(resource, schedule, dtNow.AddSeconds(31)));
 			daily.RecurrenceInfo.Periodicity = 2;
 			Assert.True(ResourceMonitor.IsDue(resource, schedule, dtNow.AddSeconds(31)));
+		}
+
+		[Fact]
+		public void Monitor_DeletesTheCheckLogOlderThanTheRetentionDays()
+		{
+			DateTime dtNow = DateTime.Now;
+			using (DALConnection conn = _Fixture.App.db.ConnectDB())
+			using (DALCommand cmd = conn.CreateCommand())
+			{
+				cmd.CommandText = "INSERT INTO CheckLog (iResourceID, tChecked) VALUES(-15, @tChecked)";
+				cmd.AddParamWithValue("@tChecked", dtNow.AddDays(-31));
+				cmd.ExecuteNonQuery();
+				cmd.SetParamValue("@tChecked", dtNow.AddDays(-29));
+				cmd.ExecuteNonQuery();
+			}
+			_Fixture.App.Settings.SetSetting("LOG_RETENTION_DAYS", 30);
+			try
+			{
+				ResourceMonitor.PurgeCheckLog(dtNow);
+			}
+			finally
+			{
+				_Fixture.App.Settings.SetSetting("LOG_RETENTION_DAYS", 90);
+			}
+			using (DALConnection conn = _Fixture.App.db.ConnectDB())
+			using (DALCommand cmd = conn.CreateCommand())
+			{
+				cmd.CommandText = "SELECT COUNT(*) FROM CheckLog WHERE iResourceID=-15";
+				Assert.Equal(1, cmd.ExecuteScalarInt32());
+				cmd.CommandText = "SELECT COUNT(*) FROM CheckLog WHERE iResourceID=-15 AND tChecked < @tOldest";
+				cmd.AddParamWithValue("@tOldest", dtNow.AddDays(-30));
+				Assert.Equal(0, cmd.ExecuteScalarInt32());
+			}
 		}
 	}
 }
