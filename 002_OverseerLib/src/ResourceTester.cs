@@ -2,10 +2,12 @@
  * Checks one resource. Test(true) only runs the check (the console's "Test" button). Test(false) is
  * the service's scheduled check: it runs the check and keeps the books - the resource's state
  * columns, an incident opened on failure and closed on recovery, the check log, the actions
- * triggered, and the notifications the resource's schedule calls for - then records the result on
- * the resource.
+ * triggered, the notifications the resource's schedule calls for and the entry of the external log
+ * the options ask for - then records the result on the resource.
  */
 using System;
+using System.Data.Odbc;
+using System.IO;
 using NorroVio;
 
 namespace OverseerLib
@@ -50,6 +52,7 @@ namespace OverseerLib
                     incident = AddIncident(pResult.Check);
                 }
                 WriteToCheckLog(incident.ID, pResult);
+                WriteToExternalLog(pResult, "EXTERNAL_LOG_FAILURE");
                 ParameterTextParameters parameters = new ParameterTextParameters(_Resource, this, pResult, incident);
                 if (bFirstFailure)
                 {
@@ -65,6 +68,7 @@ namespace OverseerLib
             else
             {
                 WriteToCheckLog(null == incident ? 0 : incident.ID, pResult);
+                WriteToExternalLog(pResult, null == incident ? "EXTERNAL_LOG_SUCCESS" : "EXTERNAL_LOG_RECOVERY");
                 ParameterTextParameters parameters = new ParameterTextParameters(_Resource, this, pResult, incident);
                 if (null != incident)
                 {
@@ -205,6 +209,58 @@ namespace OverseerLib
             Execute("INSERT INTO CheckLog (iResourceID, iIncidentID, tChecked, iResult, nData, mError, mData) VALUES(@iResourceID, @iIncidentID, @tChecked, @iResult, @nData, @mError, @mData)",
                 "@iResourceID", _Resource.ID, "@iIncidentID", pIncidentID, "@tChecked", pResult.Check, "@iResult", (int)pResult.State,
                 "@nData", pResult.dData, "@mError", pResult.strError ?? "", "@mData", pResult.mData ?? "");
+        }
+
+        private static readonly object _ExternalLogLock = new object();
+
+        /// <summary>
+        /// Writes the check to the external log of the options (EXTERNAL_LOGGING_SETTING 1: a line
+        /// appended to the text file EXTERNAL_LOG_TEXTFILE, 2: a row of the table OverseerLog of the
+        /// ODBC data source EXTERNAL_LOG_DSN_NAME) when its kind, the setting pKindSetting, is ticked.
+        /// A failure to write is logged and the bookkeeping goes on.
+        /// </summary>
+        protected void WriteToExternalLog(ResourceCheckResult pResult, string pKindSetting)
+        {
+            AppSettings settings = OverseerApp.GetInstance(null).Settings;
+            int iLogTo = settings.GetSettingInt("EXTERNAL_LOGGING_SETTING");
+            if (0 == iLogTo || !settings.GetSettingBool(pKindSetting))
+            {
+                return;
+            }
+            string strError = (pResult.strError ?? "").Replace("\r\n", " ").Replace('\n', ' ');
+            try
+            {
+                if (1 == iLogTo)
+                {
+                    lock (_ExternalLogLock)
+                    {
+                        File.AppendAllText(settings.GetSetting("EXTERNAL_LOG_TEXTFILE"), String.Format("{0:yyyy-MM-dd HH:mm:ss}\t{1}\t{2}\t{3}\t{4}{5}", pResult.Check, _Resource.Name, _Resource.ResourceTypeString, pResult.State, strError, Environment.NewLine));
+                    }
+                    return;
+                }
+                OdbcConnectionStringBuilder ocsb = new OdbcConnectionStringBuilder();
+                ocsb.Dsn = settings.GetSetting("EXTERNAL_LOG_DSN_NAME");
+                if (settings.GetSetting("EXTERNAL_LOG_DSN_USERNAME").Length > 0)
+                {
+                    ocsb["UID"] = settings.GetSetting("EXTERNAL_LOG_DSN_USERNAME");
+                    ocsb["PWD"] = settings.GetSetting("EXTERNAL_LOG_DSN_PASSWORD");
+                }
+                using (OdbcConnection conn = new OdbcConnection(ocsb.ConnectionString))
+                using (OdbcCommand cmd = new OdbcCommand("INSERT INTO OverseerLog (tChecked, cResource, cType, cState, mError) VALUES(?, ?, ?, ?, ?)", conn))
+                {
+                    cmd.Parameters.AddWithValue("@tChecked", pResult.Check);
+                    cmd.Parameters.AddWithValue("@cResource", _Resource.Name);
+                    cmd.Parameters.AddWithValue("@cType", _Resource.ResourceTypeString);
+                    cmd.Parameters.AddWithValue("@cState", pResult.State.ToString());
+                    cmd.Parameters.AddWithValue("@mError", strError);
+                    conn.Open();
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            catch (Exception ex)
+            {
+                OverseerLog.Write("External log of {0} not written: {1}", _Resource.Name, ex.Message);
+            }
         }
 
         protected void ExecuteActions(ActionTriggerType pTrigger, ResourceCheckResult pResult)

@@ -18,12 +18,17 @@ namespace Overseer.Tests.OverseerLibTests
 	/// </summary>
 	public class SmtpSink : IDisposable
 	{
-		private readonly TcpListener _Listener = new TcpListener(IPAddress.Loopback, 0);
+		private readonly TcpListener _Listener;
 		public readonly List<string> Messages = new List<string>();
 		public int Port { get { return ((IPEndPoint)_Listener.LocalEndpoint).Port; } }
 
-		public SmtpSink()
+		public SmtpSink() : this(0)
 		{
+		}
+
+		public SmtpSink(int pPort)
+		{
+			_Listener = new TcpListener(IPAddress.Loopback, pPort);
 			_Listener.Start();
 			new Thread(Serve) { IsBackground = true }.Start();
 		}
@@ -146,6 +151,88 @@ namespace Overseer.Tests.OverseerLibTests
 				Assert.Contains("Intranet web has recovered", smtp.Messages[1]);
 				Assert.Equal((int)ResourceState.Success, Count("SELECT iLastState FROM Resources WHERE iID=@iID", resource.ID));
 				resource.Delete();
+			}
+		}
+
+		[Fact]
+		public void ExternalLog_GetsTheTickedKindsOfCheck_AsATextFileLine_OrAnODBCRow()
+		{
+			// the ODBC data source: a SQLite database behind a DSN of the test's own odbc.ini
+			string strDir = Path.Combine(_Fixture.DataFolder, "external");
+			Directory.CreateDirectory(strDir);
+			string strDB = Path.Combine(strDir, "log.db");
+			DAL_SQLite log = new DAL_SQLite(strDB);
+			using (DALConnection conn = log.ConnectDB())
+			{
+				conn.QuickExec("CREATE TABLE OverseerLog (tChecked DATETIME, cResource TEXT, cType TEXT, cState TEXT, mError TEXT)");
+			}
+			File.WriteAllText(Path.Combine(strDir, "odbc.ini"), String.Format("[OverseerLog]\nDriver=SQLite3\nDatabase={0}\n", strDB));
+			Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(strDir, "odbc.ini"));
+			AppSettings settings = _Fixture.App.Settings;
+			settings.SetSetting("EXTERNAL_LOGGING_SETTING", 1);
+			settings.SetSetting("EXTERNAL_LOG_TEXTFILE", Path.Combine(strDir, "checks.log"));
+			settings.SetSetting("EXTERNAL_LOG_DSN_NAME", "OverseerLog");
+			settings.SetSetting("EXTERNAL_LOG_SUCCESS", false);
+			settings.SetSetting("EXTERNAL_LOG_FAILURE", true);
+			settings.SetSetting("EXTERNAL_LOG_RECOVERY", true);
+
+			int iPort = OverseerFixture.FreePort();
+			ResourceTCPSocket socket = new ResourceTCPSocket() { Name = "Mail relay", Host = "127.0.0.1", Port = iPort };
+			socket.Save();
+			Thread.Sleep(500); // a new resource's old history is cleared in the background
+			Resource resource = Resource.GetByID(socket.ID);
+			TcpListener up = new TcpListener(IPAddress.Loopback, iPort);
+			try
+			{
+				resource.GetTester().Test(false); // a failure, to the text file
+				settings.SetSetting("EXTERNAL_LOGGING_SETTING", 2);
+				up.Start();
+				resource.GetTester().Test(false); // a recovery, to the data source
+				resource.GetTester().Test(false); // a success: not ticked
+			}
+			finally
+			{
+				up.Stop();
+				settings.SetSetting("EXTERNAL_LOGGING_SETTING", 0);
+				resource.Delete();
+			}
+			string[] lines = File.ReadAllLines(Path.Combine(strDir, "checks.log"));
+			Assert.Single(lines);
+			Assert.Matches(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\tMail relay\tTCP Socket\tFailure\t.+$", lines[0]);
+			using (DALConnection conn = log.ConnectDB())
+			using (DALCommand cmd = conn.CreateCommand())
+			{
+				cmd.CommandText = "SELECT COUNT(*) FROM OverseerLog WHERE cResource='Mail relay' AND cType='TCP Socket' AND cState='Success' AND tChecked IS NOT NULL";
+				Assert.Equal(1, cmd.ExecuteScalarInt32());
+				cmd.CommandText = "SELECT COUNT(*) FROM OverseerLog";
+				Assert.Equal(1, cmd.ExecuteScalarInt32());
+			}
+			log.CloseDatabase();
+		}
+
+		[Fact]
+		public void RelayDown_TheDeliveryAgentHandsTheMailToTheRecipientsDomain()
+		{
+			// "localhost" has no MX record, so the agent delivers to the domain itself, port 25 (needs root)
+			AppSettings settings = _Fixture.App.Settings;
+			settings.SetSetting("SMTP_RELAY_SERVER", "127.0.0.1");
+			settings.SetSetting("SMTP_RELAY_SERVER_PORT", OverseerFixture.FreePort().ToString());
+			settings.SetSetting("EMAIL_FROM_ADDRESS", "overseer@localhost");
+			NotificationEmail mail = new NotificationEmail() { Name = "Admin", EmailAddress = "admin@localhost" };
+			using (SmtpSink smtp = new SmtpSink(25))
+			{
+				Assert.False(mail.GetSender(null, null, null).Send(true, null, DateTime.Now).bSuccess);
+				settings.SetSetting("USE_DELIVERY_AGENT", true);
+				try
+				{
+					NotificationSendResult result = mail.GetSender(null, null, null).Send(true, null, DateTime.Now);
+					Assert.True(result.bSuccess, result.strError);
+				}
+				finally
+				{
+					settings.SetSetting("USE_DELIVERY_AGENT", false);
+				}
+				Assert.Single(smtp.Messages);
 			}
 		}
 	}
