@@ -97,16 +97,34 @@ namespace OverseerLib
         /// </summary>
         private bool NotificationsAllowed()
         {
-            if (_Resource.bNotifyDependencyFailure || 0 == _Resource.DependencyIDs.Count)
+            if (_Resource.bNotifyDependencyFailure || !DependencyDown())
             {
                 return true;
             }
-            bool bDependencyDown = 0 < QueryInt(String.Format("SELECT COUNT(*) FROM Resources WHERE iLastState=@iLastState AND iID IN({0})", Utils.MakeIDList(_Resource.DependencyIDs)), "@iLastState", (int)ResourceState.Failure);
-            if (bDependencyDown)
+            OverseerLog.Write("Not notifying for {0}: a dependency is down", _Resource.Name);
+            return false;
+        }
+
+        /// <summary>
+        /// False while a resource this one depends on is failing, unless the option
+        /// RESTART_SERVICES_ON_DEPENDENCY_FAILURE allows restarts then.
+        /// </summary>
+        protected bool RestartAllowed()
+        {
+            if (!DependencyDown() || OverseerApp.GetInstance(null).Settings.GetSettingBool("RESTART_SERVICES_ON_DEPENDENCY_FAILURE"))
             {
-                OverseerLog.Write("Not notifying for {0}: a dependency is down", _Resource.Name);
+                return true;
             }
-            return !bDependencyDown;
+            OverseerLog.Write("Not restarting {0}: a dependency is down", _Resource.Name);
+            return false;
+        }
+
+        /// <summary>
+        /// Whether a resource this one depends on is failing.
+        /// </summary>
+        protected bool DependencyDown()
+        {
+            return 0 < _Resource.DependencyIDs.Count && 0 < QueryInt(String.Format("SELECT COUNT(*) FROM Resources WHERE iLastState=@iLastState AND iID IN({0})", Utils.MakeIDList(_Resource.DependencyIDs)), "@iLastState", (int)ResourceState.Failure);
         }
 
         private bool FailureNotificationDue(Incident pIncident, DateTime pNow)

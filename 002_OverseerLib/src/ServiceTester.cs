@@ -71,7 +71,7 @@ namespace OverseerLib
                 {
                     ServiceControllerStatus status = sc.Status;
                     bool bRunning = ServiceControllerStatus.Running == status;
-                    if (!bRunning && _ResourceService.RestartIfDown)
+                    if (!bRunning && _ResourceService.RestartIfDown && RestartAllowed())
                     {
                         OverseerLog.Write("Restarting service {0} on {1}", _ResourceService.ServiceName, MachineName);
                         sc.Start();

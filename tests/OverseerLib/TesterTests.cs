@@ -1,10 +1,12 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.ServiceProcess;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using Microsoft.Win32;
 using NorroVio;
 using OverseerLib;
 using OverseerLib.Resources;
@@ -226,6 +228,56 @@ namespace Overseer.Tests.OverseerLibTests
 			{
 				device.Kill();
 				device.WaitForExit();
+			}
+		}
+
+		[Fact]
+		public void Service_DownWhileADependencyIsDown_IsRestartedOnlyWithTheOption()
+		{
+			// a service of the service-manager stand-in: a copy of sleep under a name of its own
+			string strName = "ovsvc" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string strProgram = Path.Combine(Path.GetTempPath(), strName);
+			File.Copy("/bin/sleep", strProgram);
+			string strKey = @"SYSTEM\CurrentControlSet\Services\" + strName;
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(strKey))
+			{
+				key.SetValue("ImagePath", String.Format("\"{0}\" 600", strProgram));
+			}
+			ResourcePing dependency = new ResourcePing() { Host = "127.0.0.1" };
+			dependency.Save();
+			ResourceService service = new ResourceService() { ServiceName = strName, RestartIfDown = true };
+			AppSettings settings = OverseerApp.GetInstance(null).Settings;
+			ServiceController sc = new ServiceController(strName);
+			try
+			{
+				service.DependencyIDs.Add(dependency.ID);
+				using (DALConnection conn = OverseerApp.GetInstance(null).db.ConnectDB())
+				using (DALCommand cmd = conn.CreateCommand())
+				{
+					cmd.CommandText = "UPDATE Resources SET iLastState=@iLastState WHERE iID=@iID";
+					cmd.AddParamWithValue("@iLastState", (int)ResourceState.Failure);
+					cmd.AddParamWithValue("@iID", dependency.ID);
+					cmd.ExecuteNonQuery();
+				}
+				Check(service);
+				Assert.Equal(ServiceControllerStatus.Stopped, sc.Status);
+				settings.SetSetting("RESTART_SERVICES_ON_DEPENDENCY_FAILURE", true);
+				Check(service);
+				sc.Refresh();
+				Assert.Equal(ServiceControllerStatus.Running, sc.Status);
+			}
+			finally
+			{
+				settings.SetSetting("RESTART_SERVICES_ON_DEPENDENCY_FAILURE", false);
+				sc.Refresh();
+				if (ServiceControllerStatus.Running == sc.Status)
+				{
+					sc.Stop();
+					sc.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(10));
+				}
+				dependency.Delete();
+				Registry.LocalMachine.DeleteSubKeyTree(strKey);
+				File.Delete(strProgram);
 			}
 		}
 
