@@ -61,7 +61,7 @@ namespace BRASATECGeneral
 			{
 				lstHosts.AddRange(new LookupClient().Query(pDomain, QueryType.MX).Answers.MxRecords().OrderBy(mx => mx.Preference).Select(mx => mx.Exchange.Value.TrimEnd('.')));
 			}
-			catch (DnsResponseException ex)
+			catch (Exception ex)
 			{
 				Log.Write("MX lookup of {0} failed: {1}", pDomain, ex.Message);
 			}
