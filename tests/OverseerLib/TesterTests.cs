@@ -205,32 +205,6 @@ namespace Overseer.Tests.OverseerLibTests
 		}
 
 		[Fact]
-		public void Service_ThatIsDown_IsRestarted_AndReportedAsTheCheckFoundIt()
-		{
-			// a service of the service-manager stand-in: a copy of sleep under a name of its own
-			string strName = "svc" + Guid.NewGuid().ToString("N").Substring(0, 8);
-			string strProgram = Path.Combine(Path.GetTempPath(), strName);
-			File.Copy("/bin/sleep", strProgram);
-			using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\" + strName))
-			{
-				key.SetValue("ImagePath", strProgram + " 600");
-			}
-			ResourceService service = new ResourceService() { ServiceName = strName, RestartIfDown = true };
-			try
-			{
-				ResourceCheckResult restarted = Check(service);
-				Assert.Equal(ResourceState.Failure, restarted.State);
-				Assert.Equal(String.Format("Service {0} is not running (Stopped)", strName), restarted.strError);
-				Assert.Equal(ResourceState.Success, Check(service).State);
-			}
-			finally
-			{
-				((ServiceTester)service.GetTester()).StopService();
-				File.Delete(strProgram);
-			}
-		}
-
-		[Fact]
 		public void Sensatronics_ReadsTheMonitorsSensor_AndTheUpperLimitTrips()
 		{
 			// the environmental-monitor stand-in of stubs/EM1Device, reporting 72.5 degrees
@@ -258,7 +232,7 @@ namespace Overseer.Tests.OverseerLibTests
 		}
 
 		[Fact]
-		public void Service_DownWhileADependencyIsDown_IsRestartedOnlyWithTheOption()
+		public void Service_DownWhileADependencyIsDown_IsRestartedOnlyWithTheOption_AndReportedAsFound()
 		{
 			// a service of the service-manager stand-in: a copy of sleep under a name of its own
 			string strName = "ovsvc" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -288,7 +262,7 @@ namespace Overseer.Tests.OverseerLibTests
 				Check(service);
 				Assert.Equal(ServiceControllerStatus.Stopped, sc.Status);
 				settings.SetSetting("RESTART_SERVICES_ON_DEPENDENCY_FAILURE", true);
-				Check(service);
+				Assert.Equal(String.Format("Service {0} is not running (Stopped)", strName), Check(service).strError); // as the check found it
 				sc.Refresh();
 				Assert.Equal(ServiceControllerStatus.Running, sc.Status);
 			}
