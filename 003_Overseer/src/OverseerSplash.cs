@@ -2,7 +2,7 @@
  * The splash screen shown while the console starts: the product name and the start-up step the
  * application object reports (SetStatus is its AppStartupCallback). HideSplash closes it; the main
  * window calls it once it is loaded and again once it is shown, so it may be called any number of
- * times.
+ * times. No message loop runs yet while it shows, so it lets the pending paints through itself.
  */
 using System.Drawing;
 using System.Windows.Forms;
@@ -24,7 +24,7 @@ namespace Overseer
             {
                 _Splash = new OverseerSplash();
                 _Splash.Show();
-                _Splash.Refresh();
+                Application.DoEvents();
             }
         }
 
@@ -33,7 +33,7 @@ namespace Overseer
             if (null != _Splash)
             {
                 _Splash.lblStatus.Text = pMessage;
-                _Splash.Refresh();
+                Application.DoEvents();
             }
         }
 
