@@ -21,18 +21,28 @@ namespace DevExpress.XtraEditors
 	/// <summary>
 	/// Mono scales a form for its font each time a designer (the form's own, then each derived class's)
 	/// sets AutoScaleDimensions, so the controls of an inherited form were scaled twice. This form keeps
-	/// the designers' values and scales once, when it loads, as WinForms does on Windows.
+	/// the designers' values and scales once, when it loads. WinForms scales within the designers, before
+	/// anyone places the form, so bounds given with a location before it loads (a restored layout, which
+	/// was scaled when it was shown before) are kept as given.
 	/// </summary>
 	public class XtraForm : Form
 	{
 		SizeF _AutoScaleDimensions;
 		AutoScaleMode _AutoScaleMode = AutoScaleMode.Inherit;
+		bool _Placed;
 		public new SizeF AutoScaleDimensions { get { return _AutoScaleDimensions; } set { _AutoScaleDimensions = value; } }
 		public new AutoScaleMode AutoScaleMode { get { return _AutoScaleMode; } set { _AutoScaleMode = value; } }
+		protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+		{
+			base.SetBoundsCore(x, y, width, height, specified);
+			_Placed |= 0 != (specified & BoundsSpecified.Location);
+		}
 		protected override void OnLoad(EventArgs e)
 		{
+			Rectangle rcPlaced = Bounds;
 			base.AutoScaleMode = _AutoScaleMode;
 			base.AutoScaleDimensions = _AutoScaleDimensions;
+			if (_Placed) Bounds = rcPlaced;
 			base.OnLoad(e);
 		}
 	}

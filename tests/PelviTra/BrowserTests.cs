@@ -53,6 +53,29 @@ namespace Overseer.Tests.PelviTraTests
 			Assert.Equal(3, handler.GetDataTable(list, new GetDataParams()).Rows.Count);
 		}
 
+		/// <summary>Each browser it shows grows by 30 x 20 and closes once shown.</summary>
+		public class ResizingItemController : ItemController
+		{
+			public Size Shown;
+			public override DataTable GetData(GetDataParams pParams) { return new DataTable { Columns = { "ID", "Name", "Created" } }; }
+			protected override DataBrowserEx GetDataBrowser()
+			{
+				DataBrowserEx browser = base.GetDataBrowser();
+				browser.Shown += (sender, e) => { Shown = browser.Size; browser.Size += new Size(30, 20); browser.Close(); };
+				return browser;
+			}
+		}
+
+		[Fact]
+		public void BrowserReopensAtTheSizeItWasClosedWith()
+		{
+			ResizingItemController controller = new ResizingItemController();
+			controller.Manage();
+			Size closed = controller.Shown + new Size(30, 20);
+			controller.Manage();
+			Assert.Equal(closed, controller.Shown);
+		}
+
 		[Fact]
 		public void FormLayoutIsSavedAndRestored()
 		{
