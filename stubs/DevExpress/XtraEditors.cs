@@ -22,7 +22,7 @@ namespace DevExpress.XtraEditors
 	/// Mono scales a form for its font each time a designer (the form's own, then each derived class's)
 	/// sets AutoScaleDimensions, so the controls of an inherited form were scaled twice. This form keeps
 	/// the designers' values and scales once, when it loads. WinForms scales within the designers, before
-	/// anyone places the form, so bounds given with a location before it loads (a restored layout, which
+	/// anyone places the form, so bounds given whole before it loads (a restored layout, which
 	/// was scaled when it was shown before) are kept as given.
 	/// </summary>
 	public class XtraForm : Form
@@ -35,7 +35,7 @@ namespace DevExpress.XtraEditors
 		protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
 		{
 			base.SetBoundsCore(x, y, width, height, specified);
-			_Placed |= 0 != (specified & BoundsSpecified.Location);
+			_Placed |= BoundsSpecified.All == specified;
 		}
 		protected override void OnLoad(EventArgs e)
 		{
