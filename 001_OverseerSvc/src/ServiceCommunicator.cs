@@ -346,9 +346,9 @@ namespace OverseerSvc
                                             l_EVQuery.Session = l_EvSession;
                                                     l_EVQuery.ReverseDirection = true;
                                             OverseerLog.Write("ServiceCommunicator.GetEventLogSources() - Iterating event log entries");
-                                                    EventLogReader l_EVReader = new EventLogReader(l_EVQuery);
+                                                    using (EventLogReader l_EVReader = new EventLogReader(l_EVQuery))
 
-                                                    for (EventLogRecord l_EVEntry = (EventLogRecord)l_EVReader.ReadEvent(); null != l_EVEntry;l_EVEntry = (EventLogRecord)l_EVReader.ReadEvent()) {
+                                                    for (EventLogRecord l_EVEntry = (EventLogRecord)l_EVReader.ReadEvent(); null != l_EVEntry;l_EVEntry = (EventLogRecord)l_EVReader.ReadEvent()) using (l_EVEntry) {
                                                 if (l_EVEntry.TimeCreated <= l_dtime) break;
                                                 if (!lst.Contains(l_EVEntry.ProviderName))
                                                 {
@@ -361,7 +361,7 @@ namespace OverseerSvc
                                         break;
                                     case EventLogTester.EventLogMethod.Old:
                                 OverseerLog.Write("ServiceCommunicator.GetEventLogSources() - Old Way");
-                                        using (EventLog eventLog2 = new EventLog(pEventLog, pMachineName.Length > 0 ? pMachineName : "."))
+                                        using (EventLog eventLog2 = new EventLog(pEventLog, pMachineName.Trim().Length > 0 ? pMachineName : "."))
                                         {
                                             EventLogEntryCollection entries = eventLog2.Entries;
                                 OverseerLog.Write("ServiceCommunicator.GetEventLogSources() - Iterating event log entries");
