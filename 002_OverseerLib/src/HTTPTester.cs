@@ -233,6 +233,10 @@ namespace OverseerLib
                 OverseerLog.Write("WebException: {0}", we.ToString());
                 ret.State = ResourceState.Failure;
                 ret.strError = we.Message;
+                if (null != we.Response)
+                {
+                    we.Response.Close();
+                }
             }
             catch (System.Threading.ThreadAbortException ae)
             {

@@ -23,10 +23,21 @@ namespace Overseer
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Address + pPage);
             request.Timeout = 10000;
             request.Proxy = OverseerApp.GetInstance().GetProxy();
-            using (WebResponse response = request.GetResponse())
-            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+            try
             {
-                return reader.ReadToEnd();
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                {
+                    return reader.ReadToEnd();
+                }
+            }
+            catch (WebException we)
+            {
+                if (null != we.Response)
+                {
+                    we.Response.Close();
+                }
+                throw;
             }
         }
     }
