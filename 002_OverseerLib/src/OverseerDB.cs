@@ -84,18 +84,25 @@ namespace OverseerLib
 			// WaitOne with no timeout blocks until any other process finishes its update.
 			if (m.WaitOne())
 			{
-				StreamReader srsr = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("OverseerLib.OverseerConfigDB.xml"));
-				string szXMLCDB = srsr.ReadToEnd();
-				srsr = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("OverseerLib.OverseerDataDB.xml"));
-				string szXMLDDB = srsr.ReadToEnd();
+				try
+				{
+					StreamReader srsr = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("OverseerLib.OverseerConfigDB.xml"));
+					string szXMLCDB = srsr.ReadToEnd();
+					srsr.Close();
+					srsr = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("OverseerLib.OverseerDataDB.xml"));
+					string szXMLDDB = srsr.ReadToEnd();
+					srsr.Close();
 
-				// Errors from both updates are collected before anything is thrown, so the data
-				// database is still updated when the config update reports a problem.
-				szMsg += ConfigDB.UpdateDatabase(szXMLCDB);
-				szMsg += DataDB.UpdateDatabase(szXMLDDB);
-
-				m.ReleaseMutex();
-				m.Close();
+					// Errors from both updates are collected before anything is thrown, so the data
+					// database is still updated when the config update reports a problem.
+					szMsg += ConfigDB.UpdateDatabase(szXMLCDB);
+					szMsg += DataDB.UpdateDatabase(szXMLDDB);
+				}
+				finally
+				{
+					m.ReleaseMutex();
+					m.Close();
+				}
 			}
 			// Any text returned by either update counts as failure, and the constructor throws
 			// after the lock is released.
