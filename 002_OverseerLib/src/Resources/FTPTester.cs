@@ -118,6 +118,7 @@ namespace OverseerLib.Resources
                 Result.State = ResourceState.Failure;
                 FtpWebResponse Resp = wEx.Response as FtpWebResponse;
                 Result.strError = string.Format("FTP Error: {0}", (null != Resp) ? Resp.StatusDescription : wEx.Message);
+                if (null != Resp) Resp.Close();
             }
             catch (ThreadAbortException taEx) { throw taEx; }
             catch (Exception ex)
