@@ -59,8 +59,10 @@ namespace Overseer
             /// </summary>
             public void ShowSettings()
             {
-                DiscoveryWizardResourceSettings dwrs = new DiscoveryWizardResourceSettings(BaseResource);
-                dwrs.ShowDialog();
+                using (DiscoveryWizardResourceSettings dwrs = new DiscoveryWizardResourceSettings(BaseResource))
+                {
+                    dwrs.ShowDialog();
+                }
             }
         }
 
@@ -469,6 +471,14 @@ namespace Overseer
 
         private void bwResourceCreate_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (null != e.Error)
+            {
+                NorroVio.Log.Write("ERROR in bwResourceCreate_DoWork: {0}", e.Error.ToString());
+                MessageBox.Show("There was an error creating resources.\nIs the Overseer Service Running?",
+                    "Resource Creation Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                wizardDiscovery.SetPreviousPage();
+                return;
+            }
             pgCompleted.FinishText = String.Format(pgCompleted.FinishText, _ResourceList.Count(dr => dr.Selected));
             wizardDiscovery.SetNextPage();
         }
