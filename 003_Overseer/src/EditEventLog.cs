@@ -61,8 +61,10 @@ namespace Overseer
         {
             // The custom text dialog edits the same item as this form, so its changes sit
             // alongside unsaved edits here.
-            CustomEventLogText NotifyDialog = new CustomEventLogText(_DataItem);
-            NotifyDialog.ShowDialog();
+            using (CustomEventLogText NotifyDialog = new CustomEventLogText(_DataItem))
+            {
+                NotifyDialog.ShowDialog();
+            }
         }
         /// <summary>
         /// Clean up any resources being used.
