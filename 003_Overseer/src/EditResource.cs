@@ -191,13 +191,15 @@ namespace Overseer
             }
             else
             {
+                Resource lastItem = null;
                 foreach(Resource item in CurrentResourceList)
                 {
                     item.Save();
+                    lastItem = item;
                 }
-                if(null != Browser)
+                if(null != Browser && null != lastItem)
                 {
-                    Browser.RefreshData(_DataItem.KeyValue);
+                    Browser.RefreshData(lastItem.KeyValue);
                 }
             }
         }
@@ -244,8 +246,10 @@ namespace Overseer
                 this.UpdateData(true);
                 OverseerLog.Write("cmdTest_Click: resource.ID={0}; Changes loaded from GUI", resource.ID);
                 resource.Save();
-                TestResourceForm form = new TestResourceForm((Resource)resource);
-                form.ShowDialog();
+                using (TestResourceForm form = new TestResourceForm((Resource)resource))
+                {
+                    form.ShowDialog();
+                }
                 _DataItem = Resource.GetByID(resource.ID);
                 grdActions.DataSource = CurrentResource.ResourceActions;
                 resourceHistory1.Init(CurrentResource.ID);
@@ -262,12 +266,14 @@ namespace Overseer
 
         private void btnAddDependency_Click(object sender, EventArgs e)
         {
-            SelectResource form = new SelectResource();
-            if (DialogResult.OK == form.ShowDialog())
+            using (SelectResource form = new SelectResource())
             {
-                _Dependencies.Add(form.SelectedResourceEntry);
-                grdDependencies.RefreshDataSource();
-                RefreshButtons();
+                if (DialogResult.OK == form.ShowDialog())
+                {
+                    _Dependencies.Add(form.SelectedResourceEntry);
+                    grdDependencies.RefreshDataSource();
+                    RefreshButtons();
+                }
             }
         }
 
