@@ -156,6 +156,7 @@ public class EditSchedule : OverseerEditFormTabbed
             controller.ApplyChanges();
             schedulerControl1.RefreshData();
         }
+        form.Dispose();
         e.Handled = true;
     }
 
