@@ -125,7 +125,7 @@ namespace Overseer
             {
                 commonSettings1.UpdateData(true);
                 _ResourceSettings.UpdateData(true);
-                this.bwImport.RunWorkerAsync();
+                this.bwImport.RunWorkerAsync(txtImportFile.Text);
             }
         }
         #endregion
@@ -146,7 +146,7 @@ namespace Overseer
         private void bwImport_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             bwImport.ReportProgress(0, "Reading File");
-            string[] lines = File.ReadAllLines(txtImportFile.Text);
+            string[] lines = File.ReadAllLines((string)e.Argument);
             _ResourcesImported = 0;
 
             if (lines.Length > 0)
@@ -172,6 +172,8 @@ namespace Overseer
 
         private void bwImport_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (null != e.Error)
+                MessageBox.Show(this, e.Error.Message, "Import Failed", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             pgComplete.FinishText = string.Format(pgComplete.FinishText, _ResourcesImported);
             this.ImportWizardControl.SetNextPage();
         }
