@@ -1117,7 +1117,15 @@ namespace Overseer
                 {
                     if (DialogResult.Yes == MessageBox.Show(this, "Overseer Service is not running.\nWould you like to start it now?", "Overseer Service is not running", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                     {
-                        sc.Start();
+                        try
+                        {
+                            sc.Start();
+                        }
+                        catch (Exception ex)
+                        {
+                            Log.Write(ex.ToString());
+                            MessageBox.Show(this, string.Format("Error starting Overseer service:\n {0}", ex.Message));
+                        }
                     }
                 }
 
@@ -1225,14 +1233,14 @@ namespace Overseer
                             "Stop Overseer Service?", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                         {
                             sc.Stop();
-                            sc.WaitForStatus(ServiceControllerStatus.Stopped);
+                            sc.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
                             UpdateServiceStatus();
                         }
                     }
                     else
                     {
                         sc.Start();
-                        sc.WaitForStatus(ServiceControllerStatus.Running);
+                        sc.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
                         UpdateServiceStatus();
                     }
                 }
