@@ -155,6 +155,8 @@ namespace Overseer
             {
                 if (IsPropertyMultiValue(pPropertyName))
                 {
+                    pSpinEdit.EditValueChanged -= pSpinEdit_EditValueChanged;
+                    pSpinEdit.CustomDisplayText -= pSpinEdit_CustomDisplayText;
                     pSpinEdit.CustomDisplayText += pSpinEdit_CustomDisplayText;
                     pSpinEdit.EditValue = ((int)GetPropertyValue(pPropertyName));
                     pSpinEdit.EditValueChanged += pSpinEdit_EditValueChanged;
@@ -166,6 +168,7 @@ namespace Overseer
 
         protected void pSpinEdit_EditValueChanged(object sender, EventArgs e)
         {
+            ((SpinEdit)sender).EditValueChanged -= pSpinEdit_EditValueChanged;
             ((SpinEdit)sender).CustomDisplayText -= pSpinEdit_CustomDisplayText;
             ((SpinEdit)sender).Tag = false;
         }
