@@ -486,6 +486,7 @@ namespace Overseer
 			this.SEND_RECOVERY_WITH_NO_FAILURE_NOTIFICATIONS.Properties.Caption = "Send recovery notifications even if failure notification was never sent";
 			this.SEND_RECOVERY_WITH_NO_FAILURE_NOTIFICATIONS.Size = new System.Drawing.Size(356, 19);
 			this.SEND_RECOVERY_WITH_NO_FAILURE_NOTIFICATIONS.TabIndex = 16;
+			this.SEND_RECOVERY_WITH_NO_FAILURE_NOTIFICATIONS.CheckedChanged += new System.EventHandler(this.MakeDirty);
 			// 
 			// groupControl3
 			// 
@@ -510,6 +511,7 @@ namespace Overseer
 			this.DISABLED_GRAY.Properties.Caption = "Show Disabled Resources in gray";
 			this.DISABLED_GRAY.Size = new System.Drawing.Size(181, 19);
 			this.DISABLED_GRAY.TabIndex = 16;
+			this.DISABLED_GRAY.CheckedChanged += new System.EventHandler(this.MakeDirty);
 			// 
 			// HIGHLIGHT_ONLINE_COLOR
 			// 
@@ -521,6 +523,7 @@ namespace Overseer
 			this.HIGHLIGHT_ONLINE_COLOR.Properties.StoreColorAsInteger = true;
 			this.HIGHLIGHT_ONLINE_COLOR.Size = new System.Drawing.Size(139, 20);
 			this.HIGHLIGHT_ONLINE_COLOR.TabIndex = 15;
+			this.HIGHLIGHT_ONLINE_COLOR.EditValueChanged += new System.EventHandler(this.MakeDirty);
 			// 
 			// HIGHLIGHT_OFFLINE_COLOR
 			// 
@@ -532,6 +535,7 @@ namespace Overseer
 			this.HIGHLIGHT_OFFLINE_COLOR.Properties.StoreColorAsInteger = true;
 			this.HIGHLIGHT_OFFLINE_COLOR.Size = new System.Drawing.Size(139, 20);
 			this.HIGHLIGHT_OFFLINE_COLOR.TabIndex = 14;
+			this.HIGHLIGHT_OFFLINE_COLOR.EditValueChanged += new System.EventHandler(this.MakeDirty);
 			// 
 			// HIGHLIGHT_ONLINE
 			// 
@@ -541,6 +545,7 @@ namespace Overseer
 			this.HIGHLIGHT_ONLINE.Properties.Caption = "Highlight Resources that are online:";
 			this.HIGHLIGHT_ONLINE.Size = new System.Drawing.Size(194, 19);
 			this.HIGHLIGHT_ONLINE.TabIndex = 13;
+			this.HIGHLIGHT_ONLINE.CheckedChanged += new System.EventHandler(this.MakeDirty);
 			// 
 			// HIGHLIGHT_OFFLINE
 			// 
@@ -551,6 +556,7 @@ namespace Overseer
 			this.HIGHLIGHT_OFFLINE.Properties.Caption = "Highlight Resources that are offline:";
 			this.HIGHLIGHT_OFFLINE.Size = new System.Drawing.Size(196, 19);
 			this.HIGHLIGHT_OFFLINE.TabIndex = 12;
+			this.HIGHLIGHT_OFFLINE.CheckedChanged += new System.EventHandler(this.MakeDirty);
 			// 
 			// labelControl1
 			// 
@@ -651,6 +657,7 @@ namespace Overseer
 			this.SMTP_RELAY_SECURE.ToolTip = "The SMTP delivery agent attempts to send Email notifications directly to destinat" +
 				"ion Email servers when possible by looking up \'MX\' records for the Email address" +
 				".";
+			this.SMTP_RELAY_SECURE.EditValueChanged += new System.EventHandler(this.MakeDirty);
 			// 
 			// USE_DELIVERY_AGENT
 			// 
