@@ -215,7 +215,10 @@ namespace Overseer
 
 
 			treeHostResources.ExpandAll();
-			treeHostResources.SetFocusedNode(treeHostResources.Nodes[0]);
+			if (treeHostResources.Nodes.Count > 0)
+			{
+				treeHostResources.SetFocusedNode(treeHostResources.Nodes[0]);
+			}
 		}
 
 		protected void UpdateSelectionsFromTree()
@@ -371,6 +374,11 @@ namespace Overseer
 				lPool.StopAllThreads();
 				lPool.ClearWorkQueue();
 				lPool = null;
+
+				if (bwDiscoverResources.CancellationPending)
+				{
+					e.Cancel = true;
+				}
             }
             catch (System.Exception xx)
             {
