@@ -123,8 +123,9 @@ namespace Overseer.ResourceSettings
             txtEM1Address.Leave += new EventHandler(RefreshButtons);
             chkWarnAbove.CheckedChanged += new EventHandler(RefreshButtons);
             chkWarnBelow.CheckedChanged += new EventHandler(RefreshButtons);
-            RefreshButtons();
             UpdateData(false);
+            RefreshButtons();
+            DXPropertyExchange.DX_StringDropdown(false, ddlGroup, "GroupName", _EM1Resource);
         }
     }
 }
