@@ -178,9 +178,10 @@ namespace Overseer.ResourceSettings {
 					lstSources = conn.GetEventLogSources(txtMachineName.Text, _CommonSettings.GetCurrentPasswordID(), ddlLogName.EditValue.ToString());
 				}
 
-				EditEventFilter frm = new EditEventFilter(filter, lstSources);
-
-                bRetVal = (frm.ShowDialog() == DialogResult.OK);
+				using (EditEventFilter frm = new EditEventFilter(filter, lstSources))
+				{
+					bRetVal = (frm.ShowDialog() == DialogResult.OK);
+				}
 
 			}
 			catch (System.Security.SecurityException)
