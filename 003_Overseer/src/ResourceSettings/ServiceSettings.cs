@@ -138,14 +138,16 @@ namespace Overseer.ResourceSettings
                 // exception and reported by message, and the service name is left unchanged.
                 ICommunicatorInterface iCommunicator = OverseerApp.GetInstance(null).GetServiceCommunicator();
 
-                SelectService dlg = new SelectService();
-                // The machine name is sent exactly as typed, with no trimming or empty check.
-                dlg.lstMasterServiceList = iCommunicator.GetServiceList(txtMachineName.Text, _CommonSettings.GetCurrentPasswordID());
-
-                if (DialogResult.OK == dlg.ShowDialog())
+                using (SelectService dlg = new SelectService())
                 {
-                    // Only an OK result replaces the service name; cancelling keeps the old text.
-                    txtServiceName.Text = dlg.SelectedServiceEntry.Name;
+                    // The machine name is sent exactly as typed, with no trimming or empty check.
+                    dlg.lstMasterServiceList = iCommunicator.GetServiceList(txtMachineName.Text, _CommonSettings.GetCurrentPasswordID());
+
+                    if (DialogResult.OK == dlg.ShowDialog())
+                    {
+                        // Only an OK result replaces the service name; cancelling keeps the old text.
+                        txtServiceName.Text = dlg.SelectedServiceEntry.Name;
+                    }
                 }
             }
             catch (Exception ex)
