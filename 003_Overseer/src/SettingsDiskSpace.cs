@@ -51,8 +51,8 @@ namespace Overseer
         {
             OverseerLib.ResourceDiskSpace resource = (OverseerLib.ResourceDiskSpace)pResource;
 
-            // The path is taken from pFromFile, not from txtPath.
-            resource.Path = pFromFile;
+            // The path is taken from txtPath.
+            resource.Path = txtPath.Text;
             resource.PasswordID = getPassword.GetSelectedPasswordID();
             // The cast relies on the radio items' values being 0 and 1, in the same order as the
             // FailType members the resource expects.
