@@ -34,14 +34,14 @@ namespace Overseer
         }
 
         /// <summary>
-        /// The URL is taken from pFromFile, not from txtURL; a password ID and the SSL option are
+        /// The URL is taken from txtURL; a password ID and the SSL option are
         /// read from the controls.
         /// </summary>
         public override void SetResourceSettings(Resource pResource, string pFromFile)
         {
             // Cast throws InvalidCastException if the resource is not a ResourceHTTP.
             ResourceHTTP resource = (ResourceHTTP)pResource;
-            resource.URL = pFromFile;
+            resource.URL = this.txtURL.Text;
             resource.PasswordID = this.getPassword.GetSelectedPasswordID();
             resource.IgnoreSSLWarnings = this.chkIgnoreSSLWarnings.Checked;
 
