@@ -38,8 +38,8 @@ namespace Overseer
     {
       ResourcePing lResource = (ResourcePing) pResource;
 
-      // Host comes from pFromFile, not from txtHost, so the text box value is not written here.
-      lResource.Host = pFromFile;
+      // Host comes from the txtHost text box.
+      lResource.Host = txtHost.Text;
       lResource.Count = Convert.ToInt32( spnCount.EditValue );
       lResource.TolerancePercent = Convert.ToInt32( spnLossTolerancePercent.EditValue );
       // The radio item values 0 and 1 are cast straight to FailType, so their order must match the
