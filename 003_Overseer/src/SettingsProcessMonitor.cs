@@ -136,7 +136,7 @@ namespace Overseer
       // 
       // labelControl8
       // 
-      this.labelControl8.Location = new System.Drawing.Point(569, 78);
+      this.labelControl8.Location = new System.Drawing.Point(169, 78);
       this.labelControl8.Name = "labelControl8";
       this.labelControl8.Size = new System.Drawing.Size(84, 13);
       this.labelControl8.TabIndex = 2;
