@@ -43,6 +43,11 @@ namespace Overseer
         {
             bwBackup.ReportProgress(0, "Stopping service");
 
+            bool backupConfig = (bool) Invoke(new Func<bool>(() => chkBackupConfigDB.Checked));
+            bool backupData = (bool) Invoke(new Func<bool>(() => chkBackupDataDB.Checked));
+            string backupDirectory = (string) Invoke(new Func<string>(() => txtBackupDirectory.Text));
+            bool stoppedService = false;
+
             // Stop the service so the databases can be backed up without being locked
             using (var svc = new ServiceController("OverseerSvc"))
             {
@@ -51,34 +56,43 @@ namespace Overseer
                 if (svc.Status == ServiceControllerStatus.Running)
                 {
                     svc.Stop();
+                    stoppedService = true;
                     svc.WaitForStatus(ServiceControllerStatus.Stopped);
                 }
             }
 
-            if (chkBackupConfigDB.Checked)
+            try
             {
-                bwBackup.ReportProgress(20, "Backing up configuration database");
+                if (backupConfig)
+                {
+                    bwBackup.ReportProgress(20, "Backing up configuration database");
 
-                var app = OverseerApp.GetInstance();
+                    var app = OverseerApp.GetInstance();
 
-                app.db.BackupConfigDB(txtBackupDirectory.Text);
+                    app.db.BackupConfigDB(backupDirectory);
+                }
+
+                if (backupData)
+                {
+                    bwBackup.ReportProgress(40, "Backing up data/history database");
+
+                    var app = OverseerApp.GetInstance();
+
+                    app.db.BackupDataDB(backupDirectory);
+                }
             }
-
-            if (chkBackupDataDB.Checked)
+            finally
             {
-                bwBackup.ReportProgress(40, "Backing up data/history database");
+                if (stoppedService)
+                {
+                    bwBackup.ReportProgress(90, "Restarting service");
 
-                var app = OverseerApp.GetInstance();
-
-                app.db.BackupDataDB(txtBackupDirectory.Text);
-            }
-
-            bwBackup.ReportProgress(90, "Restarting service");
-
-            // Restart the service now that the backup is complete.
-            using (var svc = new ServiceController("OverseerSvc"))
-            {
-                svc.Start();
+                    // Restart the service that was stopped above, even if the backup failed.
+                    using (var svc = new ServiceController("OverseerSvc"))
+                    {
+                        svc.Start();
+                    }
+                }
             }
 
             bwBackup.ReportProgress(100, "Backup Complete");
@@ -96,6 +110,13 @@ namespace Overseer
 
         private void bwBackup_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                lblStatus.Text = "Backup failed";
+                XtraMessageBox.Show(this, e.Error.Message, "Backup failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             // Moves on to the completion page once DoWork returns.
             wizardControl1.SetNextPage();
         }
@@ -104,14 +125,15 @@ namespace Overseer
 
         private void btnBrowseDirectories_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog dlg = new FolderBrowserDialog();
-
-            // The dialog opens at the current folder, and cancelling leaves the text unchanged.
-            dlg.SelectedPath = txtBackupDirectory.Text;
-
-            if (System.Windows.Forms.DialogResult.OK == dlg.ShowDialog())
+            using (FolderBrowserDialog dlg = new FolderBrowserDialog())
             {
-                this.txtBackupDirectory.Text = dlg.SelectedPath;
+                // The dialog opens at the current folder, and cancelling leaves the text unchanged.
+                dlg.SelectedPath = txtBackupDirectory.Text;
+
+                if (System.Windows.Forms.DialogResult.OK == dlg.ShowDialog())
+                {
+                    this.txtBackupDirectory.Text = dlg.SelectedPath;
+                }
             }
         }
     }

@@ -92,22 +92,26 @@ namespace PelviTra
 
         private void btnPickBackupDirectory_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog dlg = new FolderBrowserDialog();
-            dlg.SelectedPath = txtBackupDirectory.Text;
-            if (DialogResult.OK == dlg.ShowDialog())
+            using (FolderBrowserDialog dlg = new FolderBrowserDialog())
             {
-                txtBackupDirectory.Text = dlg.SelectedPath;
+                dlg.SelectedPath = txtBackupDirectory.Text;
+                if (DialogResult.OK == dlg.ShowDialog())
+                {
+                    txtBackupDirectory.Text = dlg.SelectedPath;
+                }
             }
         }
 
         private void btnPickRestore_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = "Database Files|*.db";
-            dlg.InitialDirectory = DefaultRestorePath;
-            if (DialogResult.OK == dlg.ShowDialog())
+            using (OpenFileDialog dlg = new OpenFileDialog())
             {
-                txtRestoreDatabase.Text = dlg.FileName;
+                dlg.Filter = "Database Files|*.db";
+                dlg.InitialDirectory = DefaultRestorePath;
+                if (DialogResult.OK == dlg.ShowDialog())
+                {
+                    txtRestoreDatabase.Text = dlg.FileName;
+                }
             }
         }
 
