@@ -61,7 +61,9 @@ namespace PelviTra
         }
         public override bool Equals(Object obj)
         {
-            AppSkin o = (AppSkin)obj;
+            AppSkin o = obj as AppSkin;
+            if ((object)o == null)
+                return false;
             return (_skin == o._skin) 
                 && (_style == o._style);
         }
