@@ -46,11 +46,14 @@ namespace PelviTra
             DevExpress.XtraGrid.Columns.GridColumn xColumn = pGridView.Columns.AddField(Name);
             xColumn.Caption = Caption;
             xColumn.Visible = true;
-            // A non-empty format string wins; for DateTime the type is also switched so the string
-            // is read as a date pattern.
+            // A non-empty format string wins; for DateTime and numeric types the type is also switched
+            // so the string is read as a date or number pattern.
             if (!string.IsNullOrEmpty(_Format)) {
                 if (typeof(DateTime) == _Type) {
                     xColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+                }
+                else if (Type.GetTypeCode(_Type) >= TypeCode.SByte && Type.GetTypeCode(_Type) <= TypeCode.Decimal) {
+                    xColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
                 }
                 xColumn.DisplayFormat.FormatString = _Format;
             }
