@@ -102,6 +102,7 @@ namespace PelviTra
             // Assigned before ShowDialog because the form's Load handler reads Controller.
             xForm.Controller = this;
             xForm.ShowDialog();
+            xForm.Dispose();
         }
         #endregion
 
