@@ -367,15 +367,15 @@ namespace PelviTra
 		/// <param name="pSave"></param>
 		protected virtual void HandleColorboxControlType(OptionSetting pSetting, bool pSave)
 		{
-			// The colour is stored as an int, and the cast on save requires EditValue to hold a
-			// boxed int.
+			// The colour is stored as an int. On save a picked Color is stored as its ARGB value;
+			// any other EditValue must be a boxed int.
 			ColorEdit control = (ColorEdit)pSetting.Control;
 
 			switch (pSetting.settingType)
 			{
 				case OptionSetting.SettingType.INT:
 					if (pSave)
-						App.Settings.SetSetting(pSetting.SettingName, (int)control.EditValue);
+						App.Settings.SetSetting(pSetting.SettingName, control.EditValue is Color ? ((Color)control.EditValue).ToArgb() : (int)control.EditValue);
 					else
 						control.EditValue = App.Settings.GetSettingInt(pSetting.SettingName);
 					break;
