@@ -54,6 +54,8 @@ namespace PelviTra {
             teTimeEdit.Properties.EditMask = b24Hour ? "HH:mm" : "t";
         }
 
+        private bool _bSettingSelection = false;
+
         private void ShowPopup() {
             // Moves the time onto day 1 so it compares against the slot values, which all sit on
             // that date.
@@ -67,7 +69,12 @@ namespace PelviTra {
                 t = ddlItem;
             }
 
-            ddlDropdown.SelectedItem = t;
+            _bSettingSelection = true;
+            try {
+                ddlDropdown.SelectedItem = t;
+            } finally {
+                _bSettingSelection = false;
+            }
             ddlDropdown.Visible = true;
             ddlDropdown.Focus();
             ddlDropdown.ShowPopup();
@@ -80,7 +87,7 @@ namespace PelviTra {
         }
 
         private void ddlDropdown_SelectedIndexChanged(object sender, EventArgs e) {
-            if (ddlDropdown.SelectedIndex > -1) {
+            if (!_bSettingSelection && ddlDropdown.SelectedIndex > -1) {
                 // Keeps the date part of the current value and replaces only the time with the
                 // chosen slot.
                 teTimeEdit.Time = Utils.CombineDateAndTime(teTimeEdit.Time,
