@@ -87,9 +87,19 @@ namespace PelviTra
 
         public void UpdateStatuses()
         {
-            // The labels are cleared, but the buttons are not. Each call adds a new row of status
-            // buttons on top of earlier ones, laid out left to right 105 px apart from x = 5.
+            // The labels and earlier status buttons are cleared. Each call adds a new row of status
+            // buttons, laid out left to right 105 px apart from x = 5.
             storage.Appointments.Labels.Clear();
+            for (int i = panelLower.Controls.Count - 1; i >= 0; i--)
+            {
+                SimpleButton oldBtn = panelLower.Controls[i] as SimpleButton;
+                if (oldBtn != null && oldBtn.Tag is TimeOfWeekStatus)
+                {
+                    oldBtn.Click -= btnStatus_Click;
+                    panelLower.Controls.RemoveAt(i);
+                    oldBtn.Dispose();
+                }
+            }
             Data.Statuses.ForEach(s => storage.Appointments.Labels.Add(s.StatusColor, s.StatusName));
 
             int iNextLeft = 5;
@@ -304,9 +314,16 @@ namespace PelviTra
 
                 if (DialogResult.OK == dlg.ShowDialog())
                 {
-                    // This replaces the schedule with the file contents. Any read or parse
-                    // exception is not caught here.
-                    Data.LoadXML(File.ReadAllText(dlg.FileName));
+                    // This replaces the schedule with the file contents. A read or parse
+                    // exception is reported to the user.
+                    try
+                    {
+                        Data.LoadXML(File.ReadAllText(dlg.FileName));
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, ex.Message, "Unable to load file", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                     this.scheduler.RefreshData();
                 }
             }
