@@ -146,6 +146,7 @@ namespace PelviTra
             // while it is open.
             f.Controller = this; 
             f.ShowDialog();
+            f.Dispose();
         }
         /// <summary>
         /// Обновление списка. В базовом классе ничего не делает, переопределяется в наследниках.
@@ -198,6 +199,7 @@ namespace PelviTra
                 else if (_ItemList.Contains(pItem))
                     _ItemList[_ItemList.IndexOf(pItem)] = f.DataItem;
             }
+            f.Dispose();
         }
         /// <summary>
         /// Метод вызывается, перед удалением элемента.
