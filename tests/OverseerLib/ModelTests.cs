@@ -51,6 +51,10 @@ namespace Overseer.Tests.OverseerLibTests
 			Credential loaded = Credential.GetByID(cred.ID);
 			Assert.Equal(@"DOMAIN\admin", loaded.Username);
 			Assert.Equal("s3cret", loaded.Password);
+			// a password with letters outside ASCII comes back as typed
+			loaded.Password = "p\u00e4ssw\u00f6rd";
+			loaded.Save();
+			Assert.Equal("p\u00e4ssw\u00f6rd", Credential.GetByID(cred.ID).Password);
 			loaded.Delete();
 			Assert.DoesNotContain(List_Credentials.GetList(), c => c.ID == cred.ID);
 		}

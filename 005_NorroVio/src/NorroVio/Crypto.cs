@@ -13,7 +13,7 @@ namespace NorroVio
         private static byte[] init = { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08 };
         public static string Encrypt(string PlainTextString)
         {
-            byte[] byteData = new ASCIIEncoding().GetBytes(PlainTextString);
+            byte[] byteData = new UTF8Encoding().GetBytes(PlainTextString);
             TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
             ICryptoTransform transform = tdes.CreateEncryptor(key, init);
             return Convert.ToBase64String(transform.TransformFinalBlock(byteData, 0, byteData.Length));
@@ -26,7 +26,7 @@ namespace NorroVio
             byte[] byteData = Convert.FromBase64String(EncryptedEncodedString);
             TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
             ICryptoTransform transform = tdes.CreateDecryptor(key, init);
-            return new ASCIIEncoding().GetString(transform.TransformFinalBlock(byteData, 0, byteData.Length));
+            return new UTF8Encoding().GetString(transform.TransformFinalBlock(byteData, 0, byteData.Length));
         }
     }
 
