@@ -83,7 +83,7 @@ namespace NorroVio
                 item = items[i];
                 // Only items that split into exactly a key and a value are used; the empty item
                 // after a trailing ';' has one part and is skipped.
-                pair = item.Split('=');
+                pair = item.Split(new char[] { '=' }, 2);
                 if (2 == pair.Length)
                 {
                     // Keys are lowercased and trimmed, so "Data Source " and "data source" both
@@ -94,10 +94,10 @@ namespace NorroVio
                     {
                         case "integrated security":
                         case "trusted_connection":
-                            // Only "true" or "sspi" in any letter case enable it; for example
-                            // "Integrated Security=SSPI" gives true and "Integrated Security=yes"
-                            // gives false.
-                            IntegratedSecurity = "true" == value.Trim().ToLower() || "SSPI" == value.Trim().ToUpper();
+                            // Only "true", "yes" or "sspi" in any letter case enable it; for example
+                            // "Integrated Security=SSPI" and "Integrated Security=yes" give true and
+                            // "Integrated Security=no" gives false.
+                            IntegratedSecurity = "true" == value.Trim().ToLower() || "yes" == value.Trim().ToLower() || "SSPI" == value.Trim().ToUpper();
                             break;
 
                         case "server":
@@ -179,8 +179,14 @@ namespace NorroVio
             }
             else
             {
-                strConn = String.Format("Persist Security Info=true;server={0};database={1};User={2};Password={3};Pooling={4}",
-                    Server, Database, User, Password, bPooling);
+                SqlConnectionStringBuilder csb = new SqlConnectionStringBuilder();
+                csb.PersistSecurityInfo = true;
+                csb.DataSource = Server ?? "";
+                csb.InitialCatalog = Database ?? "";
+                csb.UserID = User ?? "";
+                csb.Password = Password ?? "";
+                csb.Pooling = bPooling;
+                strConn = csb.ConnectionString;
             }
 
 			SqlConnection myConn = new SqlConnection(strConn);
@@ -220,10 +226,10 @@ namespace NorroVio
         {
             using (DALCommand cmd = pConn.CreateCommand())
             {
-                // The index is looked up by name in sysindexes across the whole database, not
-                // within pTableName.
-                cmd.CommandText = SanitizeQuery("SELECT 1 FROM sysindexes WHERE name=@IndexName");
+                // The index is looked up by name in sysindexes within pTableName.
+                cmd.CommandText = SanitizeQuery("SELECT 1 FROM sysindexes WHERE name=@IndexName AND id=OBJECT_ID(@TableName)");
                 cmd.AddParamWithValue("@IndexName", pIndexName);
+                cmd.AddParamWithValue("@TableName", pTableName);
                 return cmd.ExecuteScalarExists();
             }
         }
@@ -241,9 +247,8 @@ namespace NorroVio
             String strFieldSpec = xmlFieldSpec.GetAttribute("name") + " ";
 
             // first manage "char(x)" "decimal(x,y)" "numeric(x,y)" databases
-            String lower_type = xmlFieldSpec.GetAttribute("type");
-            // Matching is case-sensitive, so "VARCHAR" falls through to the default branch and is
-            // emitted without a length.
+            String lower_type = xmlFieldSpec.GetAttribute("type").ToLower();
+            // The type is lowercased before matching, so "VARCHAR" also gets its length.
             switch (lower_type)
             {
                 case "varchar":
