@@ -291,6 +291,7 @@ namespace NorroVio
 
                 List<String> FieldSpecs = new List<string>();
                 List<String> FieldNames = new List<string>();
+                List<String> PKNames = new List<string>();
                 using (DALDataReader pcurTableInfo = cmd.ExecuteReader())
                 {
                     while (pcurTableInfo.Read())
@@ -316,12 +317,21 @@ namespace NorroVio
 
                             if (pcurTableInfo.GetBoolean("pk"))
                             {
-                                FieldSpec += " PRIMARY KEY ";
+                                PKNames.Add(pcurTableInfo.GetString("name"));
                             }
 
                             FieldSpecs.Add(FieldSpec);
                         }
                     }
+                }
+
+                if (1 == PKNames.Count)
+                {
+                    FieldSpecs[FieldNames.IndexOf(PKNames[0])] += " PRIMARY KEY ";
+                }
+                else if (PKNames.Count > 1)
+                {
+                    FieldSpecs.Add(String.Format("PRIMARY KEY ({0})", String.Join(",", PKNames.ToArray())));
                 }
 
                 // The scratch table name is fixed, so a leftover tmp_drop table makes this CREATE
