@@ -30,7 +30,7 @@ namespace NorroVio
             // gives 0.25, which RGBColor turns into (127,0,0).
             hsl.Light = hsl.Light * Change;
 
-            return hsl.RGBColor;
+            return Color.FromArgb(color.A, hsl.RGBColor);
         }
 
         public Color RGBColor
