@@ -20,6 +20,9 @@ namespace NorroVio
       static extern int FormatMessageW(
         uint dwFormatFlags, IntPtr lpSource, int dwMessageId, int dwLanguageId, out IntPtr MsgBuffer, int nSize, IntPtr Arguments);
 
+      [DllImport("kernel32.dll")]
+      static extern bool FreeLibrary(IntPtr hModule);
+
       //Round up to the closest hour
       public static DateTime RoundUpToClosestHour(DateTime pDateTime)
       { 
@@ -177,6 +180,11 @@ namespace NorroVio
           }
 
           Log.Write("FormatAndThrowSystemError 5");
+
+          if (IntPtr.Zero != hModule)
+          {
+              FreeLibrary(hModule);
+          }
 
           // Always throws, even when the code has no message.
           throw (new Exception(response));
