@@ -179,13 +179,13 @@ namespace OverseerSvc
                     connectionOptions.Username = wNetImpersonator.UserName;
                     connectionOptions.Password = wNetImpersonator.Password;
                 }
-                ManagementScope l_mgmSccope = String.IsNullOrEmpty(pMachineName) ? new ManagementScope() : new ManagementScope(String.Format(@"\\{0}\root\cimv2", pMachineName), connectionOptions);
-                l_mgmSccope.Connect();
+                ManagementScope l_mgmScope = String.IsNullOrEmpty(pMachineName) ? new ManagementScope() : new ManagementScope(String.Format(@"\\{0}\root\cimv2", pMachineName), connectionOptions);
+                l_mgmScope.Connect();
                 ObjectQuery l_query = new System.Management.ObjectQuery("select ProcessId,Name,CommandLine from Win32_Process");
-                using (ManagementObjectSearcher l_searcher = new System.Management.ManagementObjectSearcher(l_mgmSccope, l_query))
+                using (ManagementObjectSearcher l_searcher = new System.Management.ManagementObjectSearcher(l_mgmScope, l_query))
                 {
                     System.Management.ObjectQuery l_memperfquery = new System.Management.ObjectQuery("select IDProcess,PrivateBytes from Win32_PerfRawData_PerfProc_Process");
-                    using (System.Management.ManagementObjectSearcher l_memperfsearcher = new System.Management.ManagementObjectSearcher(l_mgmSccope, l_memperfquery))
+                    using (System.Management.ManagementObjectSearcher l_memperfsearcher = new System.Management.ManagementObjectSearcher(l_mgmScope, l_memperfquery))
                     {
                         using (ManagementObjectCollection l_perfMgmObjs = l_memperfsearcher.Get())
                         {

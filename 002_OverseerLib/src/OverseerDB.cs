@@ -86,12 +86,12 @@ namespace OverseerLib
 			{
 				try
 				{
-					StreamReader srsr = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("OverseerLib.OverseerConfigDB.xml"));
-					string szXMLCDB = srsr.ReadToEnd();
-					srsr.Close();
-					srsr = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("OverseerLib.OverseerDataDB.xml"));
-					string szXMLDDB = srsr.ReadToEnd();
-					srsr.Close();
+					StreamReader srSchema = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("OverseerLib.OverseerConfigDB.xml"));
+					string szXMLCDB = srSchema.ReadToEnd();
+					srSchema.Close();
+					srSchema = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("OverseerLib.OverseerDataDB.xml"));
+					string szXMLDDB = srSchema.ReadToEnd();
+					srSchema.Close();
 
 					// Errors from both updates are collected before anything is thrown, so the data
 					// database is still updated when the config update reports a problem.

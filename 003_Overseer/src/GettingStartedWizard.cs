@@ -135,14 +135,14 @@ namespace Overseer
         #endregion
         private void pgCompletion_PageCommit(object sender, EventArgs e)
         {
-            OverseerApp Dms = OverseerApp.GetInstance(null);
-            Dms.Settings.SetSetting("SMTP_RELAY_SERVER",		SMTP_RELAY_SERVER.Text);
-            Dms.Settings.SetSetting("SMTP_RELAY_SERVER_PORT",	SMTP_RELAY_SERVER_PORT.Text);
-            Dms.Settings.SetSetting("SMTP_RELAY_USERNAME",		SMTP_RELAY_USERNAME.Text);
-            Dms.Settings.SetSetting("SMTP_RELAY_PASSWORD",		SMTP_RELAY_PASSWORD.Text);
-            Dms.Settings.SetSetting("SMTP_RELAY_SECURE",		SMTP_RELAY_SECURE.Checked);
-            Dms.Settings.SetSetting("EMAIL_FROM_NAME",			EMAIL_FROM_NAME.Text);
-            Dms.Settings.SetSetting("EMAIL_FROM_ADDRESS",		EMAIL_FROM_ADDRESS.Text);
+            OverseerApp app = OverseerApp.GetInstance(null);
+            app.Settings.SetSetting("SMTP_RELAY_SERVER",		SMTP_RELAY_SERVER.Text);
+            app.Settings.SetSetting("SMTP_RELAY_SERVER_PORT",	SMTP_RELAY_SERVER_PORT.Text);
+            app.Settings.SetSetting("SMTP_RELAY_USERNAME",		SMTP_RELAY_USERNAME.Text);
+            app.Settings.SetSetting("SMTP_RELAY_PASSWORD",		SMTP_RELAY_PASSWORD.Text);
+            app.Settings.SetSetting("SMTP_RELAY_SECURE",		SMTP_RELAY_SECURE.Checked);
+            app.Settings.SetSetting("EMAIL_FROM_NAME",			EMAIL_FROM_NAME.Text);
+            app.Settings.SetSetting("EMAIL_FROM_ADDRESS",		EMAIL_FROM_ADDRESS.Text);
 
             //load defaults
             List_NotificationGroups l = List_NotificationGroups.GetList();

@@ -283,8 +283,8 @@ namespace PelviTra
         protected void DeleteItem(DataEditableItem pItem)
         {
             // Filled by CanDelete with the reason shown when deletion is refused.
-            string xwhy = "";
-            if (Controller.CanDelete(pItem, ref xwhy)) {
+            string strWhy = "";
+            if (Controller.CanDelete(pItem, ref strWhy)) {
                 if (DialogResult.Yes == MessageBox.Show(this, "Are you sure you want to permanently delete this item?", "Delete Item?", MessageBoxButtons.YesNo)) {
                     Controller.Delete(pItem);
                     SetOrRefreshDataSource();
@@ -292,7 +292,7 @@ namespace PelviTra
                 }
             }
             else {
-                MessageBox.Show(this, string.Format("Unable to delete item:\n{0}", xwhy), "Unable to delete item", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, string.Format("Unable to delete item:\n{0}", strWhy), "Unable to delete item", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
@@ -302,9 +302,9 @@ namespace PelviTra
         {
             btnAdd.Enabled = true;
             // Edit and Delete need a focused row; Add is always available.
-            bool xedit = (null != gridView1.GetFocusedRow());
-            btnDelete.Enabled = xedit;
-            btnEdit.Enabled = xedit;
+            bool bRowFocused = (null != gridView1.GetFocusedRow());
+            btnDelete.Enabled = bRowFocused;
+            btnEdit.Enabled = bRowFocused;
         }
         #endregion
 

@@ -141,9 +141,9 @@ namespace PelviTra
             ConstructorInfo xConstructor = GetEditFormType(pItem).GetConstructor(new Type[] { typeof(DataEditableItem) });
             EditFormBase xForm = (EditFormBase)xConstructor.Invoke(new object[] { pItem });
             if (DialogResult.OK == xForm.ShowDialog()) {
-                bool xwasNew = xForm.DataItem.New;
+                bool bWasNew = xForm.DataItem.New;
                 xForm.DataItem.Save();
-                if (xwasNew)
+                if (bWasNew)
                     _ItemList.Add((T)xForm.DataItem);
                 else if (_ItemList.Contains((T)pItem))
                     _ItemList[_ItemList.IndexOf((T)pItem)] = (T)xForm.DataItem;
