@@ -21,7 +21,7 @@ namespace OverseerSvc
         public static void Register()
         {
             RemotingConfiguration.RegisterWellKnownServiceType(typeof(ServiceCommunicator), "ServiceCommunicator", WellKnownObjectMode.Singleton);
-            TcpChannel l_Channel = new TcpChannel(((BRASATECApp)OverseerApp.GetInstance(null)).ral.GetIntValue("Service TCP Port", 12344));
+            TcpChannel l_Channel = new TcpChannel(OverseerApp.GetInstance(null).ral.GetIntValue("Service TCP Port", 12344));
 
             ChannelServices.RegisterChannel(l_Channel, false);
         }

@@ -12,7 +12,7 @@ namespace OverseerLib
 
         public int ResourceID
         {
-            get { return _Resource == null ? 0 : (int) _Resource.ID; }
+            get { return _Resource == null ? 0 : _Resource.ID; }
         }
 
         public string ResourceStatus

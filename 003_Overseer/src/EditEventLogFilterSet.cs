@@ -96,7 +96,7 @@ namespace Overseer
                     object oSelected = ddlLogName.SelectedItem;
                     ddlLogName.Properties.Items.Clear();
 
-                    OverseerLib.ICommunicatorInterface communicator = OverseerLib.OverseerApp.GetInstance((NorroVio.AppStartupCallback)null).GetServiceCommunicator();
+                    OverseerLib.ICommunicatorInterface communicator = OverseerLib.OverseerApp.GetInstance(null).GetServiceCommunicator();
                     foreach (string sLogName in communicator.GetEventLogs(txtMachineName.Text, GetCurrentPasswordID()))
                     {
                         PelviTra.DropdownStringItem item = new PelviTra.DropdownStringItem(sLogName, sLogName);
@@ -133,7 +133,7 @@ namespace Overseer
         {
             try
             {
-                OverseerLib.ICommunicatorInterface communicator = OverseerLib.OverseerApp.GetInstance((NorroVio.AppStartupCallback)null).GetServiceCommunicator();
+                OverseerLib.ICommunicatorInterface communicator = OverseerLib.OverseerApp.GetInstance(null).GetServiceCommunicator();
                 List<string> lstSources = communicator.GetEventLogSources(txtMachineName.Text, GetCurrentPasswordID(), ddlLogName.EditValue.ToString());
 
                 EditEventFilter frm = new EditEventFilter(filter, lstSources);

@@ -246,7 +246,7 @@ namespace Overseer
                 this.UpdateData(true);
                 OverseerLog.Write("cmdTest_Click: resource.ID={0}; Changes loaded from GUI", resource.ID);
                 resource.Save();
-                using (TestResourceForm form = new TestResourceForm((Resource)resource))
+                using (TestResourceForm form = new TestResourceForm(resource))
                 {
                     form.ShowDialog();
                 }

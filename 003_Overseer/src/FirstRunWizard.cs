@@ -780,7 +780,7 @@ namespace Overseer
             // notification is created at all, even if checked.
             if (groups.Count>0)
             {
-                NotificationGroup group = (NotificationGroup)groups[0];
+                NotificationGroup group = groups[0];
                 if (chkEmail.Checked)
                 {
                     NotificationEmail email = new NotificationEmail();

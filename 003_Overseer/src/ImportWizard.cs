@@ -84,7 +84,7 @@ namespace Overseer
 
                     if (null != _ResourceSettings) pgResourceTypeSpecific.Controls.Remove(_ResourceSettings);
 
-                    _ResourceSettings = ((ResourceSettings._ResourceSettingsEx)ResourceTypeHelper.GetSettings(this.SelectedResourceType));
+                    _ResourceSettings = ResourceTypeHelper.GetSettings(this.SelectedResourceType);
                     _ResourceSettings.Init(commonSettings1, _BaseResource, true, "<<From File>>");
                     _ResourceSettings.UpdateData(false);
 

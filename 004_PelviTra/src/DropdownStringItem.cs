@@ -85,7 +85,7 @@ namespace PelviTra
 				return true;
 
 			//One is null but not both
-			if (((object)ddi1 == (object)null) || ((object)null == (object)ddi2))
+			if (((object)ddi1 == null) || (null == (object)ddi2))
 				return false;
 
 			//They are two different instances.  Perform an explicit check
