@@ -25,14 +25,12 @@ namespace Overseer
 
 		public override string CanDelete(int pKeyValue)
 		{
-			string strReturn = "";
-			return strReturn;
+			return "";
 		}
 
 		public override NorroVio.DataEditableItem CreateNewDataItem()
 		{
-			Notification vNotification = new Notification(null);
-			return vNotification;
+			return new Notification(null);
 		}
 
 		public override DataTable GetData(GetDataParams pParams)
