@@ -137,7 +137,7 @@ namespace OverseerLib
                             if (0 == iSuccess)
                             {
                                 ret.State = ResourceState.Success;
-                                ret.strError = string.Format("No response via ping.");
+                                ret.strError = "No response via ping.";
                             }
                             else
                             {

@@ -105,7 +105,7 @@ namespace OverseerLib.Resources
 
                 lrcr.State = ResourceState.Failure;
 
-                lrcr.strInteractiveText = string.Format("Unable to connect");
+                lrcr.strInteractiveText = "Unable to connect";
                 lrcr.strError = "Unable to connect";
             }
             catch (System.Threading.ThreadAbortException lTae)
