@@ -142,7 +142,7 @@ namespace Overseer
             RefreshSettings();
 
             int focusedGroup = -1;
-            ResourceType focusedType = (ResourceType)0;
+            ResourceType focusedType = ResourceType.Unknown;
             if (null != this.FocusedNode)
             {
                 focusedGroup = Convert.ToInt32(this.FocusedNode.GetValue("group"));
@@ -195,7 +195,7 @@ namespace Overseer
                 node.Expanded = (false == (nodesCollapsedList.Contains(checkGroupID)));
                 if (focusedGroup == checkGroupID)
                 {
-                    if (focusedType == (ResourceType)0)
+                    if (focusedType == ResourceType.Unknown)
                     {
                         this.FocusedNode = node;
                     }
@@ -218,7 +218,7 @@ namespace Overseer
             TreeListNode groupNode = this.AppendNode(null, null);
             groupNode.SetValue("name", String.Format("{0}({1})", pName, pCount));
             groupNode.SetValue("group", pID);
-            groupNode.SetValue("type", (ResourceType)0);
+            groupNode.SetValue("type", ResourceType.Unknown);
             groupNode.ImageIndex = groupNode.SelectImageIndex = 0;
             int imageIndex = 1;
             foreach (ResourceType resType in ResourceTypeHelper.AlphabeticalList)
