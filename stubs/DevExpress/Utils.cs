@@ -186,6 +186,6 @@ namespace DevExpress.Utils.Drawing
 
 namespace DevExpress.Data
 {
-	// Imported by 004; no type of it is used.
+	// Imported by PelviTra; no type of it is used.
 	internal static class NamespaceAnchor { }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the CoderPropID enum of the LZMA SDK (not its code), which the excerpt in
-// 005_NorroVio/src/SevenZip/ICoder.cs names but does not hold. No code names any of its values.
+// NorroVio/src/SevenZip/ICoder.cs names but does not hold. No code names any of its values.
 namespace SevenZip
 {
 	public enum CoderPropID
