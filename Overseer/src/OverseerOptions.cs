@@ -165,7 +165,7 @@ namespace Overseer
                 RegistryKey ServiceKey = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\services\OverseerSvc");
                 lblIntegratedNote.Text = String.Format("{0} Windows user must be granted full access to SQL server database", (null == ServiceKey ? null : (string)ServiceKey.GetValue("ObjectName")) ?? "The Overseer service's");
 
-                new List<Control>() { lblProxyAddress, txtProxyAddress, lblProxyUsername, txtProxyUsername, lblProxyPassword, txtProxyPassword, chkProxyBypassOnLocal}.ForEach(c => c.Enabled= ((int)ProxySettings.Specify == (int)((DropdownItem)ddlUseProxy.SelectedItem).Value));
+                new List<Control>() { lblProxyAddress, txtProxyAddress, lblProxyUsername, txtProxyUsername, lblProxyPassword, txtProxyPassword, chkProxyBypassOnLocal}.ForEach(c => c.Enabled= ((int)ProxySettings.Specify == ((DropdownItem)ddlUseProxy.SelectedItem).Value));
 
                 EXTERNAL_LOG_TEXTFILE.Enabled = (1 == EXTERNAL_LOGGING_SETTING.SelectedIndex);
                 lblLogToTextFileExample.Enabled = (1 == EXTERNAL_LOGGING_SETTING.SelectedIndex);
