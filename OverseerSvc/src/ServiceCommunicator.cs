@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using OverseerLib;
@@ -21,7 +22,11 @@ namespace OverseerSvc
         public static void Register()
         {
             RemotingConfiguration.RegisterWellKnownServiceType(typeof(ServiceCommunicator), "ServiceCommunicator", WellKnownObjectMode.Singleton);
-            TcpChannel l_Channel = new TcpChannel(OverseerApp.GetInstance(null).ral.GetIntValue("Service TCP Port", 12344));
+            // The console runs on the same machine, so requests from other hosts are refused.
+            IDictionary l_Props = new Hashtable();
+            l_Props["port"] = OverseerApp.GetInstance(null).ral.GetIntValue("Service TCP Port", 12344);
+            l_Props["rejectRemoteRequests"] = true;
+            TcpChannel l_Channel = new TcpChannel(l_Props, null, null);
 
             ChannelServices.RegisterChannel(l_Channel, false);
         }
