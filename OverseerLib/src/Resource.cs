@@ -611,6 +611,8 @@ namespace OverseerLib
 
                 }
             }
+            // The saved dependencies become the snapshot, so a later Save writes only later changes.
+            this._OriginalDependencyIDs = new List<int>(this.DependencyIDs);
             this.ResourceActions.Save(this.ID);
         }
 

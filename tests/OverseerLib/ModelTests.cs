@@ -41,6 +41,14 @@ namespace Overseer.Tests.OverseerLibTests
 			Assert.Equal(1, ResourceGroup.GetByID(group.ID).GetResourceCount(ResourceType.Ping));
 			Assert.Equal(0, ResourceGroup.GetByID(group.ID).GetResourceCount(ResourceType.HTTP));
 			Assert.Contains(List_ResourceGroups.GetList(), g => g.ID == group.ID);
+			// a dependency is stored once, however often the resource is saved
+			ResourcePing router = new ResourcePing() { Name = "router", Host = "127.0.0.1" };
+			router.Save();
+			ping.DependencyIDs.Add(router.ID);
+			ping.Save();
+			ping.Save();
+			Assert.Equal("1", RawColumn("SELECT COUNT(*) FROM ResourceDependencies WHERE iResourceID=@iID", ping.ID));
+			router.Delete();
 			ping.Delete();
 			group.Delete();
 			Assert.Null(ResourceGroup.GetByID(group.ID));
