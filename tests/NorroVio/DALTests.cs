@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Threading;
 using NorroVio;
 using Xunit;
 
@@ -77,6 +78,17 @@ namespace Overseer.Tests.NorroVioTests
 			Assert.Equal("Ann", back.Name);
 			Assert.Equal(7, back.Score);
 			Assert.Null(Person.GetByID(p.ID + 1));
+			// a reader query that fails leaves the database free for other threads
+			_DB.bBlocking = true;
+			using (DALConnection conn = _DB.ConnectDB())
+			using (DALCommand cmd = conn.CreateCommand())
+			{
+				cmd.CommandText = "SELECT cName FROM Nowhere";
+				Assert.ThrowsAny<Exception>(() => cmd.ExecuteReader());
+			}
+			Thread other = new Thread(() => Person.GetByID(p.ID)) { IsBackground = true };
+			other.Start();
+			Assert.True(other.Join(10000));
 		}
 
 		[Fact]

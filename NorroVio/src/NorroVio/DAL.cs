@@ -125,7 +125,15 @@ namespace NorroVio
         public DALDataReader ExecuteReader()
         {
             DALLock dl = _conn.dal.Lock();
-            return new DALDataReader(cmd.ExecuteReader(), dl);
+            try
+            {
+                return new DALDataReader(cmd.ExecuteReader(), dl);
+            }
+            catch
+            {
+                dl.Dispose();
+                throw;
+            }
         }
         public DataTable ExecuteDataTable()
         {
