@@ -131,9 +131,6 @@ namespace Overseer
         {
             try
             {
-                // This clears the log name list, so ddlLogName.EditValue below still holds the old
-                // text but the dropdown stays empty until UpdateEventLogs runs again.
-                this.ddlLogName.Properties.Items.Clear(); 
                 ICommunicatorInterface iface = (ICommunicatorInterface)Activator.GetObject(typeof(ICommunicatorInterface), string.Format("tcp://localhost:{0}/{1}", 12345, "ServiceCommunicator"));
                 // Returns true only when the dialog closes with OK; the filter object may still
                 // have been modified on cancel, since it is passed by reference.
